@@ -1,0 +1,30 @@
+using System.IO;
+using System.Text;
+namespace com.mellara.common
+{
+    /// <summary>
+    /// 保护类型文件判断FRA/FRE
+    /// </summary>
+    public class ProtectedFileTools
+    {
+        public ProtectedFileTools()
+        { }
+
+        public static bool IsProtected(string strFilePath)
+        {
+
+            FileStream fs = new FileStream(strFilePath, FileMode.Open);
+            long len = fs.Length;
+            byte[] Bytes = new byte[11];
+            int offset = fs.Read(Bytes, 0, 11);
+            fs.Close();
+            string strDoc = System.Text.Encoding.ASCII.GetString(Bytes);
+            if (len > 100 && strDoc == "DOCUMENT: ")
+            {
+                return true;
+            }
+            else
+               return false;
+        }
+    }
+}

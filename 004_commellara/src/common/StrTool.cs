@@ -1,0 +1,135 @@
+using System;
+using System.Text;
+using com.mellara.entity;
+using Embedded;
+using System.Globalization;
+using System.Security.AccessControl;
+using System.Security.Principal;
+using Microsoft.Win32;
+namespace com.mellara.common
+{
+	public class StrTool
+	{
+		public StrTool()
+		{
+		}
+
+		/// <summary>
+		/// Each char becomes 4 uppercase hex digits, e.g. "A" gives "0041".
+		/// </summary>
+		public static string StringToHex(string strEncode)
+		{
+			string text = "";
+			char[] array = strEncode.ToCharArray();
+			for (int i = 0; i < array.Length; i++)
+			{
+				short num = (short)array[i];
+				text += num.ToString("X4");
+			}
+			return text;
+		}
+
+		/// <summary>
+		/// Reads 2 hex digits per char, so it does not reverse StringToHex: "0041" gives "\0A". An
+		/// odd final digit is ignored.
+		/// </summary>
+		public static string HexToString(string strDecode)
+		{
+			string text = "";
+			for (int i = 0; i < strDecode.Length / 2; i++)
+			{
+				text += (char)short.Parse(strDecode.Substring(i * 2, 2), NumberStyles.HexNumber);
+			}
+			return text;
+		}
+
+		/// <summary>
+		/// The value starts one char past the first match and ends one char before the closing
+		/// marker, or runs to the string end if there is none. No match gives an empty string.
+		/// </summary>
+		public static string Findstring(string strWholeString, string strToFind)
+		{
+			int num = strWholeString.IndexOf(strToFind);
+			if (num < 0)
+			{
+				return string.Empty;
+			}
+			num = num + strToFind.Length + 1;
+			int num2 = strWholeString.IndexOf(StringTable.GetString(828) + strToFind);
+			if (num2 < 0)
+			{
+				num2 = strWholeString.Length;
+			}
+			else
+			{
+				num2--;
+			}
+			int num3 = num2 - num;
+			return strWholeString.Substring(num, num3);
+		}
+
+		public static string FindParameter(string strCommand, string strTag)
+		{
+			string result = string.Empty;
+			try
+			{
+				// A missing tag throws inside the try, so the result stays empty.
+				string value = StringTable.GetString(831) + strTag + StringTable.GetString(834);
+				int num = strCommand.IndexOf(value) + value.Length;
+				string value2 = StringTable.GetString(837) + strTag + StringTable.GetString(834);
+				int num2 = strCommand.IndexOf(value2);
+				result = strCommand.Substring(num, num2 - num);
+			}
+			catch
+			{
+			}
+			return result;
+		}
+
+		/// <summary>
+		/// Produces the opening marker, the value and the closing marker, in the form FindParameter
+		/// reads back.
+		/// </summary>
+		public static string BuildParameter(string strCommand, string strTag)
+		{
+			return string.Concat(new string[]
+			{
+				StringTable.GetString(831),
+				strTag,
+				StringTable.GetString(834),
+				strCommand,
+				StringTable.GetString(837),
+				strTag,
+				StringTable.GetString(834)
+			});
+		}
+
+		/// <summary>
+		/// Needs a non-empty string, and at least two bytes unless a UTF-8 BOM start is found. With
+		/// no recognised BOM it falls back to Encoding.Default.
+		/// </summary>
+		public static Encoding GetType(string strParameter)
+		{
+		    byte[] bytes = Encoding.Default.GetBytes(strParameter);
+			byte b = bytes[0];
+            const Int32 Utf8BomFirst = 0xEF;
+		    const Int32 Utf8BomSecond = 0xBB;
+		    const Int32 Utf8BomThird = 0xBF;
+            const Int32 BomByteFE = 0xFE;
+            const Int32 BomByteFF = 0xFF;
+		    if (b >= Utf8BomFirst && bytes[0] == Utf8BomFirst && bytes[1] == Utf8BomSecond && bytes[2] == Utf8BomThird)
+			{
+				return Encoding.UTF8;
+			}
+            if (bytes[0] == BomByteFE && bytes[1] == BomByteFF)
+			{
+				return Encoding.BigEndianUnicode;
+			}
+            if (bytes[0] == BomByteFF && bytes[1] == BomByteFE)
+			{
+				return Encoding.Unicode;
+			}
+			return Encoding.Default;
+		}
+	}
+}

@@ -1,0 +1,89 @@
+using System.Reflection;
+using System.Windows.Forms;
+using com.mellara.adaptor;
+using com.mellara.common;
+using com.mellara.entity;
+using com.mellara.@global;
+using com.mellara.rightcontrol;
+using com.mellara.WSClient;
+using EmbeddedResources;
+using Microsoft.Office.Core;
+using Microsoft.Office.Interop.Excel;
+using Microsoft.Office.Interop.Word;
+
+namespace com.mellara.MSOffice
+{
+	public class MSWordOptThread
+	{
+		public void SetFilePath(string strFilePath)
+		{
+			this.filePath = strFilePath;
+		}
+
+		/// <summary>
+		/// Looked up by temp path, because Word has the temp copy open. Authors and unprotected
+		/// documents print without any log. Otherwise a permission of 0 shows a notice, logs the
+		/// rejection and cancels; any other value logs a permitted print.
+		/// </summary>
+		private void OnDocumentBeforePrint(Document document, ref bool cancel)
+		{
+			OfficeApp officeAppByTempFilePath = OfficeAppList.GetInstance().GetOfficeAppByTempFilePath(document.FullName);
+			bool isAuthor = officeAppByTempFilePath.metadata.IsAuthor;
+			if (!isAuthor)
+			{
+				bool isProtected = officeAppByTempFilePath.metadata.IsProtected;
+				if (isProtected)
+				{
+					SyncUserOperationLog syncUserOperationLog = new SyncUserOperationLog(officeAppByTempFilePath.metadata.DocumentMarker, officeAppByTempFilePath.strFilePath);
+					bool flag = officeAppByTempFilePath.metadata.PermissionPrint == 0;
+					if (flag)
+					{
+						MsgDef.ShowDialog(StringTable.DecodeString(546));
+						syncUserOperationLog.RejectPrint();
+						cancel = true;
+					}
+					else
+					{
+						syncUserOperationLog.PermittedPrint();
+					}
+				}
+			}
+		}
+
+		/// <summary>
+		/// Saving a protected document is cancelled after the notice, and the Save As dialog is
+		/// suppressed.
+		/// </summary>
+		private void OnDocumentBeforeSave(Document document, ref bool saveAsUI, ref bool cancel)
+		{
+			OfficeApp officeAppByTempFilePath = OfficeAppList.GetInstance().GetOfficeAppByTempFilePath(document.FullName);
+			bool isProtected = officeAppByTempFilePath.metadata.IsProtected;
+			if (isProtected)
+			{
+				MsgDef.ShowDialog("执行该操作将会被记录日志");
+				saveAsUI = false;
+				cancel = true;
+			}
+		}
+
+		/// <summary>
+		/// Only protected documents are reported to the service; the close itself is never
+		/// cancelled here.
+		/// </summary>
+		private void OnDocumentBeforeClose(Document document, ref bool cancel)
+		{
+			Metadata metadataByTempFilePath = MetadataList.GetInstance().GetMetadataByTempFilePath(document.FullName);
+			bool isProtected = metadataByTempFilePath.IsProtected;
+			if (isProtected)
+			{
+				bool closed = this.officeClient.CloseOfficeDocument(document.FullName, StringTable.DecodeString(216));
+			}
+		}
+
+		private object missing = Missing.Value;
+
+		private string filePath = string.Empty;
+
+		private WSOfficeClient officeClient = new WSOfficeClient();
+	}
+}

@@ -1,0 +1,39 @@
+using System;
+
+namespace com.mellara.common
+{
+    public class TimeTool
+    {
+        public TimeTool()
+        {
+        }
+
+        /// <summary>
+        /// d is milliseconds since 1970-01-01 local midnight; for example, 86400000 gives
+        /// 1970-01-02 local midnight.
+        /// </summary>
+        public static DateTime ConvertIntDateTime(double d)
+        {
+            DateTime time = DateTime.MinValue;
+            time = TimeZone.CurrentTimeZone.ToLocalTime(new System.DateTime(1970, 1, 1)).AddSeconds(d/1000);
+            return time;
+        }
+
+        public static long ConvertDateTimeInt(DateTime time)
+        {
+            long intResult = 0;
+            DateTime dt1970 = TimeZone.CurrentTimeZone.ToLocalTime(new System.DateTime(1970, 1, 1));
+            // Truncates to whole seconds before scaling, so 1.9 s past the epoch returns 1000, not
+            // 1900.
+            intResult = (long) (time - dt1970).TotalSeconds;
+
+            return intResult*1000;
+        }
+
+
+        public static long CurrentTimeStamp()
+        {
+            return ConvertDateTimeInt(DateTime.Now);
+        }
+    }
+}
