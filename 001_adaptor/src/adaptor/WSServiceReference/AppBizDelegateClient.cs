@@ -41,7 +41,7 @@ namespace adaptor.WSServiceReference {
             return base.Channel.Login(request);
         }
         
-        public com.mellara.WSClient.user Login(string arg0, string arg1) {
+        public adaptor.WSServiceReference.user Login(string arg0, string arg1) {
             adaptor.WSServiceReference.LoginRequest inValue = new adaptor.WSServiceReference.LoginRequest();
             inValue.arg0 = arg0;
             inValue.arg1 = arg1;
@@ -153,7 +153,7 @@ namespace adaptor.WSServiceReference {
             return base.Channel.EncryptFile(request);
         }
         
-        public com.mellara.WSClient.documentEncyptionMessage EncryptFile(string arg0, string arg1, string arg2, long arg3, long arg4, string arg5, string arg6) {
+        public adaptor.WSServiceReference.documentEncyptionMessage EncryptFile(string arg0, string arg1, string arg2, long arg3, long arg4, string arg5, string arg6) {
             adaptor.WSServiceReference.EncryptFileRequest inValue = new adaptor.WSServiceReference.EncryptFileRequest();
             inValue.arg0 = arg0;
             inValue.arg1 = arg1;
@@ -187,7 +187,7 @@ namespace adaptor.WSServiceReference {
             return base.Channel.RequestDocAuthorization(request);
         }
         
-        public com.mellara.WSClient.authorizationDescription[] RequestDocAuthorization(string arg0, string arg1, string arg2) {
+        public adaptor.WSServiceReference.authorizationDescription[] RequestDocAuthorization(string arg0, string arg1, string arg2) {
             adaptor.WSServiceReference.RequestDocAuthorizationRequest inValue = new adaptor.WSServiceReference.RequestDocAuthorizationRequest();
             inValue.arg0 = arg0;
             inValue.arg1 = arg1;
@@ -212,7 +212,7 @@ namespace adaptor.WSServiceReference {
             return base.Channel.GetMostUsefulAuthorization(request);
         }
         
-        public com.mellara.WSClient.authorizationDescription[] GetMostUsefulAuthorization(string arg0, string arg1) {
+        public adaptor.WSServiceReference.authorizationDescription[] GetMostUsefulAuthorization(string arg0, string arg1) {
             adaptor.WSServiceReference.GetMostUsefulAuthorizationRequest inValue = new adaptor.WSServiceReference.GetMostUsefulAuthorizationRequest();
             inValue.arg0 = arg0;
             inValue.arg1 = arg1;
@@ -225,7 +225,7 @@ namespace adaptor.WSServiceReference {
             return base.Channel.GetRecentUsefulAuthorization(request);
         }
         
-        public com.mellara.WSClient.authorizationDescription[] GetRecentUsefulAuthorization(string arg0, string arg1) {
+        public adaptor.WSServiceReference.authorizationDescription[] GetRecentUsefulAuthorization(string arg0, string arg1) {
             adaptor.WSServiceReference.GetRecentUsefulAuthorizationRequest inValue = new adaptor.WSServiceReference.GetRecentUsefulAuthorizationRequest();
             inValue.arg0 = arg0;
             inValue.arg1 = arg1;
@@ -238,7 +238,7 @@ namespace adaptor.WSServiceReference {
             return base.Channel.GetRecentChangedAuthorization(request);
         }
         
-        public com.mellara.WSClient.authorizationDescription[] GetRecentChangedAuthorization(string arg0, string arg1, long arg2, long arg3) {
+        public adaptor.WSServiceReference.authorizationDescription[] GetRecentChangedAuthorization(string arg0, string arg1, long arg2, long arg3) {
             adaptor.WSServiceReference.GetRecentChangedAuthorizationRequest inValue = new adaptor.WSServiceReference.GetRecentChangedAuthorizationRequest();
             inValue.arg0 = arg0;
             inValue.arg1 = arg1;
@@ -253,7 +253,7 @@ namespace adaptor.WSServiceReference {
             return base.Channel.GetAuthorDocsKey(request);
         }
         
-        public com.mellara.WSClient.encryptionInformation[] GetAuthorDocsKey(string arg0, string arg1) {
+        public adaptor.WSServiceReference.encryptionInformation[] GetAuthorDocsKey(string arg0, string arg1) {
             adaptor.WSServiceReference.GetAuthorDocsKeyRequest inValue = new adaptor.WSServiceReference.GetAuthorDocsKeyRequest();
             inValue.arg0 = arg0;
             inValue.arg1 = arg1;
@@ -266,7 +266,7 @@ namespace adaptor.WSServiceReference {
             return base.Channel.GetExtNameByVersion(request);
         }
         
-        public com.mellara.WSClient.extName[] GetExtNameByVersion(string arg0, string arg1, string[] arg2) {
+        public adaptor.WSServiceReference.extName[] GetExtNameByVersion(string arg0, string arg1, string[] arg2) {
             adaptor.WSServiceReference.GetExtNameByVersionRequest inValue = new adaptor.WSServiceReference.GetExtNameByVersionRequest();
             inValue.arg0 = arg0;
             inValue.arg1 = arg1;
@@ -280,7 +280,7 @@ namespace adaptor.WSServiceReference {
             return base.Channel.GetAllExtNames(request);
         }
         
-        public com.mellara.WSClient.extName[] GetAllExtNames(string arg0, string arg1) {
+        public adaptor.WSServiceReference.extName[] GetAllExtNames(string arg0, string arg1) {
             adaptor.WSServiceReference.GetAllExtNamesRequest inValue = new adaptor.WSServiceReference.GetAllExtNamesRequest();
             inValue.arg0 = arg0;
             inValue.arg1 = arg1;
@@ -293,7 +293,7 @@ namespace adaptor.WSServiceReference {
             return base.Channel.GetOfflineToken(request);
         }
         
-        public com.mellara.WSClient.offlineToken GetOfflineToken(string arg0, string arg1, long arg2, string arg3) {
+        public adaptor.WSServiceReference.offlineToken GetOfflineToken(string arg0, string arg1, long arg2, string arg3) {
             adaptor.WSServiceReference.GetOfflineTokenRequest inValue = new adaptor.WSServiceReference.GetOfflineTokenRequest();
             inValue.arg0 = arg0;
             inValue.arg1 = arg1;
@@ -308,7 +308,7 @@ namespace adaptor.WSServiceReference {
             return base.Channel.GetMostUsefulAuthorizationOffline(request);
         }
         
-        public com.mellara.WSClient.authorizationDescription[] GetMostUsefulAuthorizationOffline(string arg0, string arg1, string arg2, long arg3, string arg4) {
+        public adaptor.WSServiceReference.authorizationDescription[] GetMostUsefulAuthorizationOffline(string arg0, string arg1, string arg2, long arg3, string arg4) {
             adaptor.WSServiceReference.GetMostUsefulAuthorizationOfflineRequest inValue = new adaptor.WSServiceReference.GetMostUsefulAuthorizationOfflineRequest();
             inValue.arg0 = arg0;
             inValue.arg1 = arg1;
@@ -324,7 +324,7 @@ namespace adaptor.WSServiceReference {
             return base.Channel.GetRecentUsefulAuthorizationOffline(request);
         }
         
-        public com.mellara.WSClient.authorizationDescription[] GetRecentUsefulAuthorizationOffline(string arg0, string arg1, string arg2, long arg3, string arg4) {
+        public adaptor.WSServiceReference.authorizationDescription[] GetRecentUsefulAuthorizationOffline(string arg0, string arg1, string arg2, long arg3, string arg4) {
             adaptor.WSServiceReference.GetRecentUsefulAuthorizationOfflineRequest inValue = new adaptor.WSServiceReference.GetRecentUsefulAuthorizationOfflineRequest();
             inValue.arg0 = arg0;
             inValue.arg1 = arg1;
@@ -340,7 +340,7 @@ namespace adaptor.WSServiceReference {
             return base.Channel.GetRecentChangeAuthorizationOffline(request);
         }
         
-        public com.mellara.WSClient.authorizationDescription[] GetRecentChangeAuthorizationOffline(string arg0, string arg1, string arg2, long arg3, long arg4, long arg5, string arg6) {
+        public adaptor.WSServiceReference.authorizationDescription[] GetRecentChangeAuthorizationOffline(string arg0, string arg1, string arg2, long arg3, long arg4, long arg5, string arg6) {
             adaptor.WSServiceReference.GetRecentChangeAuthorizationOfflineRequest inValue = new adaptor.WSServiceReference.GetRecentChangeAuthorizationOfflineRequest();
             inValue.arg0 = arg0;
             inValue.arg1 = arg1;
@@ -395,7 +395,7 @@ namespace adaptor.WSServiceReference {
             return base.Channel.GetUpdateInfo(request);
         }
         
-        public com.mellara.WSClient.updateInfo GetUpdateInfo() {
+        public adaptor.WSServiceReference.updateInfo GetUpdateInfo() {
             adaptor.WSServiceReference.GetUpdateInfoRequest inValue = new adaptor.WSServiceReference.GetUpdateInfoRequest();
             adaptor.WSServiceReference.GetUpdateInfoResponse retVal = ((adaptor.WSServiceReference.AppBizDelegate)(this)).GetUpdateInfo(inValue);
             return retVal.@return;
@@ -419,7 +419,7 @@ namespace adaptor.WSServiceReference {
             return base.Channel.GetAuthorizationByUserMarker(request);
         }
         
-        public com.mellara.WSClient.authorizationDescription[] GetAuthorizationByUserMarker(string arg0, string arg1, int arg2, int arg3) {
+        public adaptor.WSServiceReference.authorizationDescription[] GetAuthorizationByUserMarker(string arg0, string arg1, int arg2, int arg3) {
             adaptor.WSServiceReference.GetAuthorizationByUserMarkerRequest inValue = new adaptor.WSServiceReference.GetAuthorizationByUserMarkerRequest();
             inValue.arg0 = arg0;
             inValue.arg1 = arg1;
