@@ -160,7 +160,7 @@ namespace com.mellara.WCFHost
                 wsclient.Login(UserName, HexPwd);
 
 
-                if (User.GetInstance().MessageNO == "parserConstant_passwordOk")
+                if (User.GetInstance().MessageNO == "100001407070500")
                 {
                     storageSystem.OpenConnection();
                     int nRetCode = storageSystem.InsertLogin(UserName, "succ", (int)TimeTool.CurrentTimeStamp(),
@@ -295,7 +295,7 @@ namespace com.mellara.WCFHost
                 EncryptionInfo retInfo = new EncryptionInfo();
 
                 sqlite_monitor.OpenConnection();
-                byte[] btAuthor = sqlite_monitor.GetOwnerDocumentKey(User.GetInstance().usermarker, strDocumentMarker);
+                string btAuthor = sqlite_monitor.GetOwnerDocumentKey(User.GetInstance().usermarker, strDocumentMarker);
                 sqlite_monitor.CloseConnection();
                 
                 retInfo.encryptionKey = btAuthor;
@@ -416,7 +416,7 @@ namespace com.mellara.WCFHost
                 string strMonitorState = sqlite_monitor.GetDocumentControl(strDocumentMarker, strControlType);
                 sqlite_monitor.CloseConnection();
 
-                if (strMonitorState == "closed")
+                if (strMonitorState == "DocumentExit")
                     return true;
 
                 return false;
