@@ -3,8 +3,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using com.mellara.common;
-using com.mellara.common.log;
-using com.mellara.common.data.operation;
 
 namespace common.ui
 {

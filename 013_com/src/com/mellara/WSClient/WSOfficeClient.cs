@@ -3,13 +3,10 @@ using System.Runtime.InteropServices;
 using SharedAddInCommon.com.mellara.WSClient;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
-using com.mellara.common.log;
-using com.mellara.common.data.operation;
 using System.Windows.Forms;
 using com.mellara.entity;
 using com.mellara.common;
 using com.mellara.global;
-using com.mellara.common.communication;
 using com.mellara.common.ui;
 
 namespace com.mellara.WSClient

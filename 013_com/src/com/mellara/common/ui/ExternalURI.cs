@@ -1,11 +1,8 @@
 using System;
 using System.Diagnostics;
 using System.Runtime.InteropServices;
-using com.mellara.common.log;
 using com.mellara.global;
-using com.mellara.common.data.operation;
 using com.mellara.common.ui;
-using com.mellara.common.communication;
 using System.Runtime.Remoting.Lifetime;
 using System.Windows.Forms;
 
