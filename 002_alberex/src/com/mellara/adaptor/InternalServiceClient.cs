@@ -74,7 +74,7 @@ namespace com.mellara.adaptor
                 User loginUser = client.Login(UserName, strHexEncPassword);
                 client.Close();
 
-                if (loginUser.MessageNO  != "0")
+                if (loginUser.MessageNO  != "100001407070500")
                 {
                     User.GetInstance().MessageNO = loginUser.MessageNO;
                     return false;
