@@ -1,8 +1,9 @@
+extern alias shared;
 using System.Threading;
 using com.mellara.@global;
 using com.mellara.entity;
 using System.Windows.Forms;
-using common.ui;
+using shared::common.ui;
 using MellaraApp;
 
 namespace MELLARA

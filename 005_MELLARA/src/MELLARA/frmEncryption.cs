@@ -1,3 +1,4 @@
+extern alias shared;
 using System;
 using System.Collections;
 using System.Windows.Forms;
@@ -7,6 +8,7 @@ using com.mellara.entity;
 using System.IO;
 using com.mellara.encryption;
 using com.mellara.@global;
+using common = shared::common;
 
 namespace MELLARA
 {

@@ -1,9 +1,10 @@
+extern alias shared;
 using System;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using C1.Win.C1Command;
 using System.Drawing.Text;
 using System.ServiceModel;
+using common = shared::common;
 
 namespace MellaraApp
 {

@@ -147,6 +147,14 @@ namespace common.ui
         }
 
         /// <summary>
+        /// 按类型设置提示内容：error 以“错误”为标题，stick 保留窗口标题
+        /// </summary>
+        public void SetInformation(MessageType type, string Information)
+        {
+            SetInformation(type == MessageType.error ? "错误" : Text, Information);
+        }
+
+        /// <summary>
         /// 显示提示信息
         /// </summary>
         /// <param name="individual">是否非重复信息</param>

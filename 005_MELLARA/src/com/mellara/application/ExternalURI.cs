@@ -6,7 +6,6 @@ using System.Runtime.InteropServices;
 
 using System.Diagnostics;
 
-using com.mellara.utility;
 
 namespace com.mellara.application
 {

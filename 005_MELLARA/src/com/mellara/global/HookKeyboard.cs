@@ -1,3 +1,4 @@
+extern alias shared;
 using System;
 using System.Diagnostics;
 using System.Runtime.InteropServices;
@@ -105,7 +106,7 @@ namespace com.mellara.@global
 
                         frmLogin.bMonitorClipboard = true;
 
-                        global::common.ui.InfoAlert info = new global::common.ui.InfoAlert();
+                        shared::common.ui.InfoAlert info = new shared::common.ui.InfoAlert();
                                 info.SetInformation(StringTable.ReadString(2001), 
                                     StringTable.ReadString(6298) + strMessage);
                                 info.Show(true);
