@@ -1,3 +1,4 @@
+extern alias shared;
 using System;
 using System.IO;
 using System.Text;
@@ -14,7 +15,7 @@ namespace com.mellara.MSOffice
         private object mMissing = Missing.Value;
 
         private string mstrFilePath = string.Empty;
-        private com.mellara.WSClient.WSOfficeClient _officeUtility = new com.mellara.WSClient.WSOfficeClient();
+        private shared::com.mellara.WSClient.WSOfficeClient _officeUtility = new shared::com.mellara.WSClient.WSOfficeClient();
 
         public MSExcelOptThread()
         {

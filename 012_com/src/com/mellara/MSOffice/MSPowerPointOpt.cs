@@ -1,3 +1,4 @@
+extern alias shared;
 using System;
 using System.IO;
 using System.Reflection;
@@ -9,8 +10,8 @@ using com.mellara.common;
 using com.mellara.entity;
 using com.mellara.@global;
 using com.mellara.rightcontrol;
-using com.mellara.WSClient;
-using common.ui;
+using shared::com.mellara.WSClient;
+using shared::common.ui;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.PowerPoint;
 

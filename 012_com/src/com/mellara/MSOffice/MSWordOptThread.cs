@@ -1,11 +1,13 @@
+extern alias shared;
 using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
 using com.mellara.adaptor;
 using com.mellara.common;
 using com.mellara.entity;
 using com.mellara.@global;
 using com.mellara.rightcontrol;
-using com.mellara.WSClient;
+using shared::com.mellara.WSClient;
 using EmbeddedResources;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.Excel;
@@ -18,6 +20,42 @@ namespace com.mellara.MSOffice
 		public void SetFilePath(string strFilePath)
 		{
 			this.filePath = strFilePath;
+		}
+
+		/// <summary>
+		/// Runs on its own thread: decrypts the file to its temporary copy, opens the copy in a
+		/// visible Word with the document's key as password, fills the file's OfficeApp entry and
+		/// attaches the print, save and close handlers.
+		/// </summary>
+		public void Open()
+		{
+			try
+			{
+				object tempFilePath = com.mellara.encryption.parse.EncryptionFileParse.GenerateTempDocument(this.filePath);
+				if (((string)tempFilePath).Length == 0)
+					return;
+				Metadata metadata = MetadataList.GetInstance().GetMetadataByFilePath(this.filePath);
+				Microsoft.Office.Interop.Word.Application application = new Microsoft.Office.Interop.Word.Application();
+				application.Visible = true;
+				application.DocumentBeforePrint += this.OnDocumentBeforePrint;
+				application.DocumentBeforeSave += this.OnDocumentBeforeSave;
+				application.DocumentBeforeClose += this.OnDocumentBeforeClose;
+				OfficeApp officeApp = OfficeAppList.GetInstance().GetOfficeAppByFilePath(this.filePath);
+				officeApp.strFilePath = this.filePath;
+				officeApp.objApp = application;
+				officeApp.strTempFilePath = (string)tempFilePath;
+				officeApp.metadata.IsProtected = metadata.IsProtected;
+				officeApp.metadata.IsAuthor = metadata.IsAuthor;
+				officeApp.metadata.DocumentMarker = metadata.strDocumentMarker;
+				officeApp.metadata.PermissionPrint = metadata.ReaderAuth.PermissionPrint;
+				OfficeAppList.GetInstance().AddOfficeApp(officeApp);
+				// The copy carries the password that Encrypt set from the same key.
+				object password = Encoding.Unicode.GetString(Encoding.Default.GetBytes(metadata.EncryptInfo.EncryptionKey));
+				officeApp.PresTitle = application.Documents.Open(ref tempFilePath, ref this.missing, ref this.missing, ref this.missing, ref password, ref this.missing, ref this.missing, ref this.missing, ref this.missing, ref this.missing, ref this.missing, ref this.missing, ref this.missing, ref this.missing, ref this.missing, ref this.missing).FullName;
+			}
+			catch (System.Exception)
+			{
+			}
 		}
 
 		/// <summary>

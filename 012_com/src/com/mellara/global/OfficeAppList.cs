@@ -106,7 +106,7 @@ namespace com.mellara.@global
                 obj = (OfficeApp)list[i];
                 if (obj.strFilePath == strFilePath)
                 {
-                    list.RemoveAt(i);
+                    list.RemoveAt(i--);
                     j = j + 1;
                 }
             }
@@ -182,7 +182,7 @@ namespace com.mellara.@global
                 obj = (OfficeApp)list[i];
                 if (obj.strTempFilePath == strTempFilePath)
                 {
-                    list.RemoveAt(i);
+                    list.RemoveAt(i--);
                     j = j + 1;
                 }
             }

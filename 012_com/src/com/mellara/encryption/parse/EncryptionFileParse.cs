@@ -58,7 +58,7 @@ namespace com.mellara.encryption.parse
         objMetaData.strCreateDate = fi.LastWriteTime.ToShortDateString() + " " + fi.LastWriteTime.ToShortTimeString();
 
         ReaderAuthorization objReaderAuthorization = new ReaderAuthorization();
-        if (objEncryptionInfo.strUserType == "非作者")
+        if (objEncryptionInfo.strUserType == "reader")
         {
           objMetaData.IsAuthor = false;
           objReaderAuthorization = isc.GetAuthorization(DocumentMarker, strEncryptionMarker);
