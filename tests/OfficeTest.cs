@@ -39,6 +39,24 @@ public class OfficeTest
         Assert.Equal(string.Empty, list.GetOfficeAppByTempFilePath(@"C:\tmp\r.xlsx").strFilePath);
     }
 
+    // InfoHubServices.OpenDocument: the entry it added is filled by Word's Open thread with Word,
+    // the temporary copy and its title.
+    [Fact]
+    public void WordOpenFillsEntryAndAttachesHandlers()
+    {
+        string source = Path.Combine(UseTempFolder(), "open.docx");
+        File.WriteAllText(source, "plain document");
+        OfficeApp entry = new OfficeApp { strFilePath = source };
+        OfficeAppList.GetInstance().AddOfficeApp(entry);
+        new MSWordOpt().Open(source);
+        for (int i = 0; i < 100 && entry.PresTitle.Length == 0; i++)
+            System.Threading.Thread.Sleep(50);
+        var word = (Microsoft.Office.Interop.Word.Application)entry.objApp;
+        Assert.Equal(entry.strTempFilePath, entry.PresTitle);
+        Assert.Equal("plain document", File.ReadAllText(entry.strTempFilePath));
+        Assert.Same(entry, OfficeAppList.GetInstance().GetOfficeAppByTempFilePath(word.ActiveDocument.FullName));
+    }
+
     // frmEncryption: Encrypt copies the file into the temporary folder and saves the copy with the
     // key as its password (the key's bytes read as UTF-16: "abcdef" gives three characters).
     private const string Key = "abcdef", Password = "\u6261\u6463\u6665";
