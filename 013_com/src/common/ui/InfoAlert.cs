@@ -3,8 +3,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using com.mellara.common;
-using com.mellara.common.log;
-using com.mellara.common.data.operation;
 
 namespace common.ui
 {
@@ -146,6 +144,14 @@ namespace common.ui
             // Repaints at once so the new caption and text appear even when the form is already
             // visible.
             Update();
+        }
+
+        /// <summary>
+        /// 按类型设置提示内容：error 以“错误”为标题，stick 保留窗口标题
+        /// </summary>
+        public void SetInformation(MessageType type, string Information)
+        {
+            SetInformation(type == MessageType.error ? "错误" : Text, Information);
         }
 
         /// <summary>
