@@ -71,6 +71,7 @@ namespace Microsoft.Office.Interop.Excel
     public class Workbook : StandInDocument
     {
         private readonly Application app;
+        private bool closing;
 
         internal Workbook(Application app, string fileName) : base(fileName) { this.app = app; }
 
@@ -82,10 +83,18 @@ namespace Microsoft.Office.Interop.Excel
                 Write();
         }
 
-        /// <summary>Saves first when SaveChanges is true; any other value closes without saving.</summary>
+        /// <summary>
+        /// Saves first when SaveChanges is true; any other value closes without saving. A close
+        /// asked for while the workbook's close event runs is part of that close.
+        /// </summary>
         public void Close(object SaveChanges, object Filename, object RouteWorkbook)
         {
-            if (!app.BeforeClose(this))
+            if (closing)
+                return;
+            closing = true;
+            bool go = app.BeforeClose(this);
+            closing = false;
+            if (!go)
                 return;
             if (!saved && SaveChanges is bool save && save)
                 Save();
