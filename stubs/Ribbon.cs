@@ -63,6 +63,9 @@ namespace Microsoft.Office.Tools.Ribbon
 
         public event EventHandler<RibbonUIEventArgs> Load;
 
+        /// <summary>Called by the host once it has loaded the ribbon.</summary>
+        public void PerformLoad() => Load?.Invoke(this, new RibbonUIEventArgs());
+
         public void SuspendLayout() { }
         public void ResumeLayout(bool performLayout) { }
     }

@@ -13,6 +13,10 @@ namespace com.mellara.common
 		/// Every method reads and writes values under this one subkey of the current user hive.
 		/// </summary>
 		static string SubKey= App.StringTable.GetString(3265);
+		/// <summary>
+		/// Value that holds the desktop program's install directory.
+		/// </summary>
+		public const string InstallDirectory = "InstallDirectory";
 		public static void DeleteKey(
 			string strKey)
 		{
