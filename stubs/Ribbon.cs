@@ -63,7 +63,7 @@ namespace Microsoft.Office.Tools.Ribbon
 
         public event EventHandler<RibbonUIEventArgs> Load;
 
-        /// <summary>Called by the host once it has loaded the ribbon.</summary>
+        /// <summary>What Office does when it loads the ribbon.</summary>
         public void PerformLoad() => Load?.Invoke(this, new RibbonUIEventArgs());
 
         public void SuspendLayout() { }
