@@ -99,7 +99,7 @@ namespace MELLARA
 			this.buttonCancel.TabIndex = 0;
 			this.buttonCancel.Text = "取消";
 			this.buttonCancel.UseVisualStyleBackColor = true;
-			this.buttonCancel.Click += new System.EventHandler(this.buttonBrowse_Click);
+			this.buttonCancel.Click += new System.EventHandler(this.buttonCancel_Click);
 			// 
 			// txtOriginalFilename
 			//
@@ -137,7 +137,7 @@ namespace MELLARA
 			this.buttonBrowse.TabIndex = 0;
 			this.buttonBrowse.Text = "另存为";
 			this.buttonBrowse.UseVisualStyleBackColor = true;
-			this.buttonBrowse.Click += new System.EventHandler(this.buttonCancel_Click);
+			this.buttonBrowse.Click += new System.EventHandler(this.buttonBrowse_Click);
 			// 
 			// Organization
 			// 

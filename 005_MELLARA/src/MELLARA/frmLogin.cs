@@ -30,7 +30,7 @@ namespace MELLARA
         public frmLogin()
         {
             hookKeyboard = new HookKeyboard();
-            Text = "MELLARA";
+            Text = "文档保护及完整性审查系统(MELLARA)";
             Icon = FormLogin.BeforeLogin;
             ClientSize = new Size(238, 367);
             lblLoginEmail.SetBounds(20, 80, 198, 18);
