@@ -22,10 +22,10 @@ namespace com.mellara.common
         {
             try
             {
-                FileStream fs = new FileStream(FilePath, FileMode.Open);
+                FileStream fs = new FileStream(FilePath, FileMode.Open, FileAccess.Read);
                 long len = fs.Length;
-                byte[] Bytes = new byte[11];
-                fs.Read(Bytes,0,11);
+                byte[] Bytes = new byte[10];
+                fs.Read(Bytes,0,10);
                 fs.Close();
                 if (len < 200)
                 { 

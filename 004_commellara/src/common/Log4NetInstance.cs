@@ -142,7 +142,7 @@ namespace com.mellara.common{
         /// <param name="strDebug"></param>
         public void Debug(string strDebug)
         {
-            log.Error(strDebug);
+            log.Debug(strDebug);
         
         }
 

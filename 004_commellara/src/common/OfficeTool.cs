@@ -46,7 +46,11 @@ namespace com.mellara.common
 			catch
 			{
 			}
-			// Reassigned before Close, so the current-user key is not the one closed here.
+			// The current-user key is closed before the local-machine key is read.
+			if (currentUser != null)
+			{
+				currentUser.Close();
+			}
 			currentUser = Registry.LocalMachine;
 			if (string.IsNullOrEmpty(result))
 			{

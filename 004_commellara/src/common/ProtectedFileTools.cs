@@ -13,10 +13,10 @@ namespace com.mellara.common
         public static bool IsProtected(string strFilePath)
         {
 
-            FileStream fs = new FileStream(strFilePath, FileMode.Open);
+            FileStream fs = new FileStream(strFilePath, FileMode.Open, FileAccess.Read);
             long len = fs.Length;
-            byte[] Bytes = new byte[11];
-            int offset = fs.Read(Bytes, 0, 11);
+            byte[] Bytes = new byte[10];
+            int offset = fs.Read(Bytes, 0, 10);
             fs.Close();
             string strDoc = System.Text.Encoding.ASCII.GetString(Bytes);
             if (len > 100 && strDoc == "DOCUMENT: ")

@@ -57,7 +57,7 @@ namespace com.mellara.common
             {
                 RegistryKey RootKey = Registry.CurrentUser;
                 RegistryKey regSubKey = RootKey.OpenSubKey(@"Software\" + folder);
-                string strValue = regSubKey.GetValue(strKey, false).ToString();
+                string strValue = regSubKey.GetValue(strKey, string.Empty).ToString();
                 return strValue;
             }
             catch (Exception)

@@ -56,7 +56,7 @@ namespace com.mellara.encryption
         public static void Encrypt(string fileIn, string fileOut, string Password)
         {
             FileStream fsInput = new FileStream(fileIn, FileMode.Open, FileAccess.Read);
-            FileStream fsOutput = new FileStream(fileOut, FileMode.OpenOrCreate, FileAccess.Write);
+            FileStream fsOutput = new FileStream(fileOut, FileMode.Create, FileAccess.Write);
             PasswordDeriveBytes ToGenerate = new PasswordDeriveBytes(Password, new byte[] { 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 });
             Rijndael alg = Rijndael.Create();
             alg.Key = ToGenerate.GetBytes(32);
@@ -116,7 +116,7 @@ namespace com.mellara.encryption
         public static void Decrypt(string fileIn, string fileOut, string Password)
         {
             FileStream fsInput = new FileStream(fileIn, FileMode.Open, FileAccess.Read);
-            FileStream fsOutput = new FileStream(fileOut, FileMode.OpenOrCreate, FileAccess.Write);
+            FileStream fsOutput = new FileStream(fileOut, FileMode.Create, FileAccess.Write);
             PasswordDeriveBytes ToGenerate = new PasswordDeriveBytes(Password, new byte[] { 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 });
             Rijndael alg = Rijndael.Create();
             alg.Key = ToGenerate.GetBytes(32);
@@ -125,13 +125,20 @@ namespace com.mellara.encryption
             int bufferLen = 4096;
             byte[] buffer = new byte[bufferLen];
             int bytesRead;
-            do
+            try
             {
-                bytesRead = fsInput.Read(buffer, 0, bufferLen);
-                cs.Write(buffer, 0, bytesRead);
-            } while (bytesRead != 0);
-            cs.Close();
-            fsInput.Close();
+                do
+                {
+                    bytesRead = fsInput.Read(buffer, 0, bufferLen);
+                    cs.Write(buffer, 0, bytesRead);
+                } while (bytesRead != 0);
+                cs.Close();
+            }
+            finally
+            {
+                fsInput.Close();
+                fsOutput.Close();
+            }
         }
     }
 }

@@ -47,7 +47,7 @@ namespace com.mellara.encryption
                 for (int h = 0; h < 256; h++)
                 {
                     m = (m + 1) % 256;
-                    n = (n + S[n]) % 256;
+                    n = (n + S[m]) % 256;
 
                     int temp = S[m];
                     S[m] = S[n];
@@ -62,7 +62,7 @@ namespace com.mellara.encryption
             for (int h = 0; h < Plaintext.Length % 256; h++)
             {
                 m = (m + 1) % 256;
-                n = (n + S[n]) % 256;
+                n = (n + S[m]) % 256;
 
                 int temp = S[m];
                 S[m] = S[n];

@@ -54,6 +54,7 @@ namespace com.mellara.adaptor
 
                 string strLocalToken = client.ResetLocalToken();
                 User.GetInstance().strLocalToken = new string(RC4.RC4Encrypt(Dns.GetHostName().ToCharArray(), strLocalToken.ToCharArray()));
+                blResult = true;
 
                 client.Close();
             }
@@ -93,6 +94,7 @@ namespace com.mellara.adaptor
             catch (Exception ex)
             {
                 User.GetInstance().MessageNO = "USER_LOGIN_NET_TRANS_EXCEPTION";
+                return false;
             }
             return true;
         }

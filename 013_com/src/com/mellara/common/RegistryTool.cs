@@ -57,9 +57,7 @@ namespace com.mellara.common
 				RegistryKey currentUser = Registry.CurrentUser;
 				RegistryKey software = currentUser.OpenSubKey(App.StringTable.GetString(3229) +
 					SubKey);
-				// When the value is absent the default false is returned as text instead of an
-				// empty string.
-				string KeyValue = software.GetValue(strKey, false).ToString();
+				string KeyValue = software.GetValue(strKey, string.Empty).ToString();
 				return KeyValue;
 			}
 			catch(Exception)
