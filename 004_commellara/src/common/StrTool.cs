@@ -30,22 +30,23 @@ namespace com.mellara.common
 		}
 
 		/// <summary>
-		/// Reads 2 hex digits per char, so it does not reverse StringToHex: "0041" gives "\0A". An
-		/// odd final digit is ignored.
+		/// Reads 4 hex digits per char, the form StringToHex writes: "0041" gives "A". Final digits
+		/// short of 4 are ignored.
 		/// </summary>
 		public static string HexToString(string strDecode)
 		{
 			string text = "";
-			for (int i = 0; i < strDecode.Length / 2; i++)
+			for (int i = 0; i < strDecode.Length / 4; i++)
 			{
-				text += (char)short.Parse(strDecode.Substring(i * 2, 2), NumberStyles.HexNumber);
+				text += (char)short.Parse(strDecode.Substring(i * 4, 4), NumberStyles.HexNumber);
 			}
 			return text;
 		}
 
 		/// <summary>
-		/// The value starts one char past the first match and ends one char before the closing
-		/// marker, or runs to the string end if there is none. No match gives an empty string.
+		/// The value starts one char past the first match and ends one char before the first closing
+		/// marker after that start, or runs to the string end if there is none. No match gives an
+		/// empty string.
 		/// </summary>
 		public static string Findstring(string strWholeString, string strToFind)
 		{
@@ -55,7 +56,7 @@ namespace com.mellara.common
 				return string.Empty;
 			}
 			num = num + strToFind.Length + 1;
-			int num2 = strWholeString.IndexOf(StringTable.GetString(828) + strToFind);
+			int num2 = strWholeString.IndexOf(StringTable.GetString(828) + strToFind, num);
 			if (num2 < 0)
 			{
 				num2 = strWholeString.Length;
@@ -73,9 +74,13 @@ namespace com.mellara.common
 			string result = string.Empty;
 			try
 			{
-				// A missing tag throws inside the try, so the result stays empty.
+				// A missing tag throws inside the try or ends here, so the result stays empty.
 				string value = StringTable.GetString(831) + strTag + StringTable.GetString(834);
 				int num = strCommand.IndexOf(value) + value.Length;
+				if (num < value.Length)
+				{
+					return result;
+				}
 				string value2 = StringTable.GetString(837) + strTag + StringTable.GetString(834);
 				int num2 = strCommand.IndexOf(value2);
 				result = strCommand.Substring(num, num2 - num);
@@ -105,19 +110,23 @@ namespace com.mellara.common
 		}
 
 		/// <summary>
-		/// Needs a non-empty string, and at least two bytes unless a UTF-8 BOM start is found. With
-		/// no recognised BOM it falls back to Encoding.Default.
+		/// Fewer than two bytes hold no BOM, and the UTF-8 one needs three. With no recognised BOM
+		/// it falls back to Encoding.Default.
 		/// </summary>
 		public static Encoding GetType(string strParameter)
 		{
 		    byte[] bytes = Encoding.Default.GetBytes(strParameter);
+			if (bytes.Length < 2)
+			{
+				return Encoding.Default;
+			}
 			byte b = bytes[0];
             const Int32 Utf8BomFirst = 0xEF;
 		    const Int32 Utf8BomSecond = 0xBB;
 		    const Int32 Utf8BomThird = 0xBF;
             const Int32 BomByteFE = 0xFE;
             const Int32 BomByteFF = 0xFF;
-		    if (b >= Utf8BomFirst && bytes[0] == Utf8BomFirst && bytes[1] == Utf8BomSecond && bytes[2] == Utf8BomThird)
+		    if (b >= Utf8BomFirst && bytes.Length >= 3 && bytes[0] == Utf8BomFirst && bytes[1] == Utf8BomSecond && bytes[2] == Utf8BomThird)
 			{
 				return Encoding.UTF8;
 			}

@@ -130,7 +130,7 @@ using Resources;
         }
 
         /// <summary>
-        /// Stored only. No method shown here reads it when building the connection.
+        /// Stored here; OpenConnection hands it to the new connection, which uses it when opened.
         /// </summary>
         public void SetPassword(string strPassword)
         {
@@ -156,6 +156,7 @@ using Resources;
 
             this.dbConnection      = new SQLiteConnection();
             this.dbConnection.ConnectionString = strConnection;
+            this.dbConnection.SetPassword(this.dbPassword);
 
         }
 
@@ -189,10 +190,13 @@ using Resources;
                 cmd.Parameters.Add(new SQLiteParameter(StringTable.ReadString(601), LoginMarker));
 
                 nResult                     = cmd.ExecuteNonQuery();
+
+                this.dbConnection.Close();
             }
             catch (Exception ex)
             {
                 com.mellara.common.Log4NetInstance.GetInstance().Error(StringTable.ReadString(626) + ex.ToString() + ex.StackTrace.ToString());
+                this.dbConnection.Close();
             }
 
             return nResult;
@@ -201,7 +205,7 @@ using Resources;
         /// <summary>
         /// Returns true only when the first count over the last 10 minutes is above zero and the
         /// second count over that same window is at least 5. Any exception is logged and yields
-        /// false.
+        /// false. The connection is closed on every return.
         /// </summary>
         public bool ValidLoginLock()
         {
@@ -265,6 +269,10 @@ using Resources;
             catch (Exception ex)
             {
                 com.mellara.common.Log4NetInstance.GetInstance().Error(StringTable.ReadString(1298) + ex.ToString() + ex.StackTrace.ToString());
+            }
+            finally
+            {
+                this.dbConnection.Close();
             }
 
 
@@ -374,6 +382,7 @@ using Resources;
             catch (Exception ex)
             {
                 com.mellara.common.Log4NetInstance.GetInstance().Error(StringTable.ReadString(1965) + ex.ToString() + ex.StackTrace.ToString());
+                this.dbConnection.Close();
             }
 
             return nResult;
@@ -419,6 +428,7 @@ using Resources;
             catch (Exception ex)
             {
                 com.mellara.common.Log4NetInstance.GetInstance().Error(StringTable.ReadString(2695) + ex.ToString() + ex.StackTrace.ToString());
+                this.dbConnection.Close();
             }
             return nResult;
         }
@@ -480,6 +490,7 @@ using Resources;
             catch (Exception ex)
             {
                 com.mellara.common.Log4NetInstance.GetInstance().Error(StringTable.ReadString(3354) + ex.ToString() + ex.StackTrace.ToString());
+                this.dbConnection.Close();
             }
 
             return UserOptLog;
@@ -512,6 +523,7 @@ using Resources;
             catch (Exception ex)
             {
                 com.mellara.common.Log4NetInstance.GetInstance().Error(StringTable.ReadString(3500) + ex.ToString() + ex.StackTrace.ToString());
+                this.dbConnection.Close();
 
             }
 
@@ -555,6 +567,7 @@ using Resources;
             catch (Exception ex)
             {
                 com.mellara.common.Log4NetInstance.GetInstance().Error(StringTable.ReadString(3660) + ex.ToString() + ex.StackTrace.ToString());
+                this.dbConnection.Close();
 
             }
 

@@ -307,6 +307,7 @@ namespace com.mellara.WSClient
                     meta.EncryptionMarker = idvasmeta.EncryptionMarker;
                     meta.WindowsTitle = idvasmeta.WindowsTitle;
                 }
+                client.Close();
             }
             catch (Exception ec)
             {
@@ -369,6 +370,7 @@ namespace com.mellara.WSClient
                 meta.DocumentMarker = idvasmeta.DocumentMarker;
                 meta.EncryptionMarker = idvasmeta.EncryptionMarker;
                 meta.WindowsTitle = idvasmeta.WindowsTitle;
+                client.Close();
             }
             catch (Exception ec)
             {

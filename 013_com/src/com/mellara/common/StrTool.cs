@@ -13,9 +13,8 @@ namespace com.mellara.common
         /// </summary>
         public static string StringToHex(string strEncode)
         {
-            // Each UTF-16 unit becomes unpadded lowercase hex, so "A" gives "41" but a char above
-            // 0x7FFF gives a negative short and "ffff"-style output, and HexToString cannot
-            // reverse mixed widths.
+            // Each UTF-16 unit becomes four lowercase hex digits, so "A" gives "0041"; a char above
+            // 0x7FFF gives a negative short, whose "x4" form is still its four digits.
             string strResult = "";
 
             String str = strEncode;
@@ -23,7 +22,7 @@ namespace com.mellara.common
             for (int i = 0; i < ch.Length; i++)
             {
                 short s = (short)ch[i];
-                strResult = strResult + s.ToString("x");
+                strResult = strResult + s.ToString("x4");
             }
 
             return strResult;
@@ -35,11 +34,11 @@ namespace com.mellara.common
         {
             string sp = "";
 
-            // Reads fixed two-digit pairs, so only chars up to 0xFF round-trip; an odd trailing
-            // digit is dropped and empty input returns empty.
-            for (int i = 0; i < (strDecode.Length / 2); i++)
+            // Reads fixed four-digit groups, the form StringToHex writes; trailing digits short of
+            // a group are dropped and empty input returns empty.
+            for (int i = 0; i < (strDecode.Length / 4); i++)
             {
-                sp = sp + (Char)Int16.Parse(strDecode.Substring(i * 2, 2), System.Globalization.NumberStyles.HexNumber);
+                sp = sp + (Char)Int16.Parse(strDecode.Substring(i * 4, 4), System.Globalization.NumberStyles.HexNumber);
             }
 
             return sp;
@@ -61,9 +60,9 @@ namespace com.mellara.common
             // starts the value at 5.
             index = index + strToFind.Length + 1;
 
-            // The end is taken at a quote immediately followed by the key; without one the value
-            // runs to the end of the string.
-            int lengthTotal = strWholeString.IndexOf("\"" + strToFind);
+            // The end is taken at the first quote immediately followed by the key after the start;
+            // without one the value runs to the end of the string.
+            int lengthTotal = strWholeString.IndexOf("\"" + strToFind, index);
             if (lengthTotal < 0)
             {
                 lengthTotal = strWholeString.Length;
@@ -87,9 +86,13 @@ namespace com.mellara.common
             try
             {
                 string strleftTag = "<" + strTag + ">";
-                // A missing left tag gives IndexOf -1, so start becomes the tag length minus one
-                // rather than failing.
+                // A missing left tag gives IndexOf -1, so start is below the tag length and the
+                // result stays empty.
                 int start = strCommand.IndexOf(strleftTag) + strleftTag.Length;
+                if (start < strleftTag.Length)
+                {
+                    return strResult;
+                }
 
                 string strRightTag = "</" + strTag + ">";
                 int end = strCommand.IndexOf(strRightTag);
@@ -122,12 +125,12 @@ namespace com.mellara.common
         public static Encoding GetType(string strParameter)
         {
 
-            // Only the first bytes are checked against byte-order marks; an empty string makes
-            // mybyte[0] throw, and fewer than three bytes can throw on the later indexes.
+            // Only the first bytes are checked against byte-order marks; fewer than two bytes hold
+            // none, and the UTF-8 mark needs three.
             Byte[] mybyte = System.Text.Encoding.Default.GetBytes(strParameter);
-            if (mybyte[0] >= 0xEF)
+            if (mybyte.Length >= 2 && mybyte[0] >= 0xEF)
             {
-                if (mybyte[0] == 0xEF && mybyte[1] == 0xBB && mybyte[2] == 0xBF)
+                if (mybyte.Length >= 3 && mybyte[0] == 0xEF && mybyte[1] == 0xBB && mybyte[2] == 0xBF)
                 {
                     return System.Text.Encoding.UTF8;
                 }

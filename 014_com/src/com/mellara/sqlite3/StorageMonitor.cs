@@ -48,8 +48,8 @@ namespace com.mellara.sqlite3
 		/// <param name="strPassword"></param>
         public void SetPassword(String strPassword)
 		{
-			// Only the field is set here. The connection string built in OpenConnection is made
-			// from the file path and version alone.
+			// Only the field is set here. OpenConnection hands it to the new connection, which
+			// uses it when opened.
 			this.strPassword = strPassword;
 		}
 
@@ -75,6 +75,7 @@ namespace com.mellara.sqlite3
 			// dropped without being closed here.
 			connection = new SQLiteConnection();
 			connection.ConnectionString = strConnectionStirng;
+			connection.SetPassword(strPassword);
 		}
 
 		/// <summary>
@@ -113,10 +114,10 @@ namespace com.mellara.sqlite3
 			}
 			catch (Exception e)
 			{
-				// Every method in this class follows the same pattern: it logs the exception and
-				// returns its default value instead of rethrowing. If the exception happens before
-				// Close, the connection stays open.
+				// Every method in this class follows the same pattern: it logs the exception,
+				// closes the connection and returns its default value instead of rethrowing.
 				Log4NetInstance.GetInstance().Error("GetOwnerDocumentKey error:" + e.ToString() + e.StackTrace.ToString());
+				connection.Close();
 			}
 
 			return EncryptionKey;
@@ -151,6 +152,7 @@ namespace com.mellara.sqlite3
 			catch (Exception e)
 			{
 				Log4NetInstance.GetInstance().Error("GetOwnerMarker error:" + e.ToString() + e.StackTrace.ToString());
+				connection.Close();
 			}
 			
 			return wInfoArray;
@@ -191,6 +193,7 @@ namespace com.mellara.sqlite3
 			catch (Exception e)
 			{
 				Log4NetInstance.GetInstance().Error("InsertOwnerDocument error:" + e.ToString() + e.StackTrace.ToString());
+				connection.Close();
 			}
 
 			return iResult;
@@ -223,6 +226,7 @@ namespace com.mellara.sqlite3
 			catch (Exception e)
 			{
 				Log4NetInstance.GetInstance().Error("DeleteOwnerDocument error:" + e.ToString() + e.StackTrace.ToString());
+				connection.Close();
 			}
 
 			return iResult;
@@ -258,6 +262,7 @@ namespace com.mellara.sqlite3
 			catch (Exception e)
 			{
 				Log4NetInstance.GetInstance().Error("GetReaderMarker error:" + e.ToString() + e.StackTrace.ToString());
+				connection.Close();
 			}
 
 			return wInfoArray;
@@ -321,6 +326,7 @@ namespace com.mellara.sqlite3
 			catch (Exception e)
 			{
 				Log4NetInstance.GetInstance().Error("GetAuthorization by AuthorizationMarker error:" + e.ToString() + e.StackTrace.ToString());
+				connection.Close();
 			}
 
 			return wInfoArray;
@@ -383,6 +389,7 @@ namespace com.mellara.sqlite3
 			catch (Exception e)
 			{
 				Log4NetInstance.GetInstance().Error("GetAuthorization by ValidFrom, ExpireTo error:" + e.ToString() + e.StackTrace.ToString());
+				connection.Close();
 			}
 
 			return wInfoArray;
@@ -439,6 +446,7 @@ namespace com.mellara.sqlite3
 			catch (Exception e)
 			{
 				Log4NetInstance.GetInstance().Error("InsertAuthorization error:" + e.ToString() + e.StackTrace.ToString());
+				connection.Close();
 			}
 
 			return iResult;
@@ -473,6 +481,7 @@ namespace com.mellara.sqlite3
 			catch (Exception e)
 			{
 				Log4NetInstance.GetInstance().Error("DeleteAuthorization by authorization error:" + e.ToString() + e.StackTrace.ToString());
+				connection.Close();
 			}
 
 			return iResult;
@@ -501,6 +510,7 @@ namespace com.mellara.sqlite3
 			catch (Exception e)
 			{
 				Log4NetInstance.GetInstance().Error("DeleteAuthorization by AuthorizationMarker error:" + e.ToString() + e.StackTrace.ToString());
+				connection.Close();
 			}
 
 			return iResult;
@@ -555,9 +565,8 @@ namespace com.mellara.sqlite3
 					String strSQLString = "delete from ReaderAuthorization where ExpireTo <= @ppExpireTo";
 					SQLiteCommand command = new SQLiteCommand(strSQLString, connection);
 					DateTime wDateTime = System.DateTime.Now;
-					// The cutoff is local time formatted with the current culture's default
-					// DateTime string, not the Int64 form used elsewhere for ExpireTo.
-					String wtimenow = wDateTime.AddHours(-48).ToString();
+					// The cutoff is in the Int64 form used elsewhere for ExpireTo.
+					String wtimenow = TimeTool.ConvertDateTimeInt(wDateTime.AddHours(-48)).ToString();
 					command.Parameters.Add(new SQLiteParameter("@ppExpireTo", wtimenow));
 					iResult = command.ExecuteNonQuery();
 					wTransaction.Commit(); //提交事务
@@ -567,6 +576,7 @@ namespace com.mellara.sqlite3
 			catch (Exception e)
 			{
 				Log4NetInstance.GetInstance().Error("DeleteOverdueAuthorization error:" + e.ToString() + e.StackTrace.ToString());
+				connection.Close();
 			}
 
 			return iResult;
@@ -626,6 +636,7 @@ namespace com.mellara.sqlite3
 			catch (Exception e)
 			{
 				Log4NetInstance.GetInstance().Error("AddDocumentControl by DocumentMarker VisitTime ControlType Status error:" + e.ToString() + e.StackTrace.ToString());
+				connection.Close();
 			}
 
 			return iResult;
@@ -656,6 +667,7 @@ namespace com.mellara.sqlite3
 			catch (Exception e)
 			{
 				Log4NetInstance.GetInstance().Error("DeleteDocumentControl by DocumentMarker error:" + e.ToString() + e.StackTrace.ToString());
+				connection.Close();
 			}
 
 			return iResult;
@@ -691,6 +703,7 @@ namespace com.mellara.sqlite3
 			catch (Exception e)
 			{
 				Log4NetInstance.GetInstance().Error("GetDocumentControl by ControlType error:" + e.ToString() + e.StackTrace.ToString());
+				connection.Close();
 			}
 			return wInfoArray;
 		}
@@ -717,6 +730,7 @@ namespace com.mellara.sqlite3
 			catch (Exception e)
 			{
 				Log4NetInstance.GetInstance().Error("GetDocumentControl by ControlType error:" + e.ToString() + e.StackTrace.ToString());
+				connection.Close();
 			}
 
 			// A database error leaves iResult at 0, so a failed lookup reports that the document
@@ -757,6 +771,7 @@ namespace com.mellara.sqlite3
 			catch (Exception e)
 			{
 				Log4NetInstance.GetInstance().Error("DeleteDocumentControl by DocumentMarker error:" + e.ToString() + e.StackTrace.ToString());
+				connection.Close();
 			}
 
 			return iResult;
@@ -786,6 +801,7 @@ namespace com.mellara.sqlite3
 			catch (Exception e)
 			{
 				Log4NetInstance.GetInstance().Error("DeleteReaderDocumentControl by DocumentMarker error:" + e.ToString() + e.StackTrace.ToString());
+				connection.Close();
 			}
 
 			return iResult;

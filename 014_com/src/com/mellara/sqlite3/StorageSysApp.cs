@@ -55,6 +55,7 @@ namespace com.mellara.sqlite3
 			string connectionString = StringTable.ReadString(64) + this.m_strFilePath + StringTable.ReadString(89);
 			this.m_SQLiteConnection = new SQLiteConnection();
 			this.m_SQLiteConnection.ConnectionString = connectionString;
+			this.m_SQLiteConnection.SetPassword(this.m_strPassword);
 		}
 
 		public void CloseConnection()
@@ -63,8 +64,8 @@ namespace com.mellara.sqlite3
 		}
 
 		/// <summary>
-		/// Opens and closes the connection for each call. Any exception is logged, and the method
-		/// returns the rows read so far, which may be none.
+		/// Opens and closes the connection for each call. Any exception is logged, the connection
+		/// closed, and the method returns the rows read so far, which may be none.
 		/// </summary>
 		public ArrayList GetAllExtName()
 		{
@@ -90,6 +91,7 @@ namespace com.mellara.sqlite3
 			catch (Exception ex)
 			{
 				Log4NetInstance.GetInstance().Error(StringTable.ReadString(11628) + ex.ToString() + ex.StackTrace.ToString());
+				this.m_SQLiteConnection.Close();
 			}
 			return arrayList;
 		}
@@ -118,6 +120,7 @@ namespace com.mellara.sqlite3
 			catch (Exception ex)
 			{
 				Log4NetInstance.GetInstance().Error(StringTable.ReadString(11833) + ex.ToString() + ex.StackTrace.ToString());
+				this.m_SQLiteConnection.Close();
 			}
 			return arrayList;
 		}
