@@ -101,6 +101,10 @@ namespace com.mellara.@global
             try
             {
                 int hWnd = FindWindow(null, "Local_options_Form_WClass");
+                if (hWnd == 0)
+                {
+                    return 0;
+                }
 
                 byte[] sarr = Encoding.Default.GetBytes(strParameter);
 
@@ -111,7 +115,7 @@ namespace com.mellara.@global
                 cds.lpData = strParameter;
                 cds.cbData = len + 1;
                 int result = SendMessage(hWnd, CUSTOM_MESSAGE_COMMAND, 0, ref cds);
-                // Returns 1 whenever no exception occurs, whatever the window replied.
+                // Returns 1 once the window is found and no exception occurs, whatever it replied.
                 return 1;
             }
             catch (Exception)
