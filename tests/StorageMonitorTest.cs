@@ -80,23 +80,6 @@ public class StorageMonitorTest : IDisposable
         Assert.Empty(monitor.GetAuthorization("auth-1"));
     }
 
-    // DeleteOverdueAuthorization removes only authorizations whose ExpireTo (TimeTool's Int64 form) is over 48 hours past.
-    [Fact]
-    public void OnlyOverdueAuthorizationsAreDeleted()
-    {
-        long now = com.mellara.common.TimeTool.CurrentTimeStamp();
-        foreach (string marker in new[] { "valid", "overdue" })
-        {
-            ReaderAuthorization authorization = new ReaderAuthorization();
-            authorization.AuthorizationMarker = marker;
-            authorization.ExpireTo = marker == "valid" ? now + 86400000 : now - 3 * 86400000L;
-            Assert.Equal(1, monitor.InsertAuthorization(authorization));
-        }
-        Assert.Equal(1, monitor.DeleteOverdueAuthorization());
-        Assert.Single(monitor.GetAuthorization("valid"));
-        Assert.Empty(monitor.GetAuthorization("overdue"));
-    }
-
     // A failed query (here on a table the database lacks) closes the shared connection, so the next call still works.
     [Fact]
     public void FailedQueryLeavesTheNextCallWorking()

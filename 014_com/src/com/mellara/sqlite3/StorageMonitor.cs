@@ -565,8 +565,9 @@ namespace com.mellara.sqlite3
 					String strSQLString = "delete from ReaderAuthorization where ExpireTo <= @ppExpireTo";
 					SQLiteCommand command = new SQLiteCommand(strSQLString, connection);
 					DateTime wDateTime = System.DateTime.Now;
-					// The cutoff is in the Int64 form used elsewhere for ExpireTo.
-					String wtimenow = TimeTool.ConvertDateTimeInt(wDateTime.AddHours(-48)).ToString();
+					// The cutoff is local time formatted with the current culture's default
+					// DateTime string, not the Int64 form used elsewhere for ExpireTo.
+					String wtimenow = wDateTime.AddHours(-48).ToString();
 					command.Parameters.Add(new SQLiteParameter("@ppExpireTo", wtimenow));
 					iResult = command.ExecuteNonQuery();
 					wTransaction.Commit(); //提交事务
