@@ -79,4 +79,17 @@ public class StorageMonitorTest : IDisposable
         Assert.Equal(1, monitor.DeleteAuthorization("auth-1"));
         Assert.Empty(monitor.GetAuthorization("auth-1"));
     }
+
+    // A failed query (here on a table the database lacks) closes the shared connection, so the next call still works.
+    [Fact]
+    public void FailedQueryLeavesTheNextCallWorking()
+    {
+        using (SQLiteConnection connection = new SQLiteConnection("Data Source=" + path + ";Version=3;"))
+        {
+            connection.Open();
+            new SQLiteCommand("drop table OwnerDocument", connection).ExecuteNonQuery();
+        }
+        Assert.Equal("", monitor.GetOwnerDocumentKey("owner-1", "doc-1"));
+        Assert.Equal(1, monitor.AddDocumentControl("doc-1", 1700000000, "print", 1));
+    }
 }
