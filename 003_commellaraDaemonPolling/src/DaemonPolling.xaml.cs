@@ -30,6 +30,11 @@ namespace com.mellara.DaemonPolling
         /// StartOnlineThread, StopOnlineThread and ResetOfflineToken.
         /// </summary>
         private static int token_time = 0;
+        /// <summary>
+        /// True from StartOnlineThread until StopOnlineThread; a CheckToken run that ends after the
+        /// stop makes no new timer.
+        /// </summary>
+        private volatile bool onlineRunning = false;
 
         /// <summary>
         /// Periods as passed to the timers, which do not follow the period_ names: CheckToken every
@@ -169,6 +174,7 @@ namespace com.mellara.DaemonPolling
         /// </summary>
         public void StartOnlineThread()
         {
+            onlineRunning = true;
             /*********
       * RefreshUserLeft ,更新文档秘钥
      */
@@ -206,6 +212,7 @@ namespace com.mellara.DaemonPolling
             mark_Clear = true;
             mark_Clear2 = true;
             token_time = 0;
+            onlineRunning = false;
             try
             {
 
@@ -296,7 +303,7 @@ namespace com.mellara.DaemonPolling
 
             // While offline the method returns before this point and the 5 min timer keeps
             // running. Once online the timer is disposed for the whole upload and recreated at the
-            // end, so a slow sync does not overlap the next tick.
+            // end, also when the upload throws, so a slow sync does not overlap the next tick.
             if (GetInstance().reacquire_Timer != null)
             {
                 GetInstance().reacquire_Timer.Dispose();
@@ -310,37 +317,48 @@ namespace com.mellara.DaemonPolling
             UserOperationLog operationLog = new UserOperationLog();
 
             storageSystem.OpenConnection();
-            storageSystem.UpdateUserOptLogUnsync();
-            operationLog = storageSystem.GetUserOptLog4Sync();
-
-
-            // The loop ends only when GetUserOptLog4Sync returns a log whose LogMarker is empty; a
-            // record is deleted only when the server answers PDFView.CONFIRM.
-            while (operationLog.LogMarker != "")
+            try
             {
-                // Convert.ToInt64 throws FormatException if OptTime is not a whole number.
-                string ret = wsclient.SyncUserOptOffline(
-                    operationLog.UserMarker,
-                    Convert.ToInt64(operationLog.OptTime),
-                    operationLog.OptType,
-                    operationLog.DocMarker,
-                    operationLog.LogMarker,
-                    operationLog.OptException,
-                    operationLog.OptDetail);
-
-                if (ret == PDFView.CONFIRM)
-                {
-                    storageSystem.DeleteUserOptLog(operationLog);
-                }
-
-                //重新获取下一条记录
+                storageSystem.UpdateUserOptLogUnsync();
                 operationLog = storageSystem.GetUserOptLog4Sync();
+
+
+                // The loop ends only when GetUserOptLog4Sync returns a log whose LogMarker is empty; a
+                // record is deleted only when the server answers PDFView.CONFIRM.
+                while (operationLog.LogMarker != "")
+                {
+                    // Convert.ToInt64 throws FormatException if OptTime is not a whole number; the
+                    // catch below logs it and the rest waits for the next run.
+                    string ret = wsclient.SyncUserOptOffline(
+                        operationLog.UserMarker,
+                        Convert.ToInt64(operationLog.OptTime),
+                        operationLog.OptType,
+                        operationLog.DocMarker,
+                        operationLog.LogMarker,
+                        operationLog.OptException,
+                        operationLog.OptDetail);
+
+                    if (ret == PDFView.CONFIRM)
+                    {
+                        storageSystem.DeleteUserOptLog(operationLog);
+                    }
+
+                    //重新获取下一条记录
+                    operationLog = storageSystem.GetUserOptLog4Sync();
+                }
             }
-            storageSystem.CloseConnection();
+            catch (Exception e)
+            {
+                Log4NetInstance.GetInstance().Error("Krisy-Reacquire:" + e.ToString() + e.StackTrace.ToString());
+            }
+            finally
+            {
+                storageSystem.CloseConnection();
 
 
-            //线程开始
-            DaemonPolling.GetInstance().reacquire_Timer = new Timer(DaemonPolling.GetInstance().timerDelegate_reacquire, null, DaemonPolling.period_GetRecentchange, DaemonPolling.period_GetRecentchange);
+                //线程开始
+                DaemonPolling.GetInstance().reacquire_Timer = new Timer(DaemonPolling.GetInstance().timerDelegate_reacquire, null, DaemonPolling.period_GetRecentchange, DaemonPolling.period_GetRecentchange);
+            }
         }
 
         /// <summary>
@@ -383,7 +401,14 @@ namespace com.mellara.DaemonPolling
             }
             storageMonitor.CloseConnection();
 
-            DaemonPolling.GetInstance().RefreshUserLeft_Timer = new Timer(DaemonPolling.GetInstance().timerDelegate_RefreshUserLeft, null, DaemonPolling.period_CheckIsOnline, DaemonPolling.period_CheckIsOnline);
+            // The running timer is replaced, not joined by another; after StopOnlineThread the
+            // field is null and no timer is made.
+            Timer refreshTimer = DaemonPolling.GetInstance().RefreshUserLeft_Timer;
+            if (refreshTimer != null)
+            {
+                refreshTimer.Dispose();
+                DaemonPolling.GetInstance().RefreshUserLeft_Timer = new Timer(DaemonPolling.GetInstance().timerDelegate_RefreshUserLeft, null, DaemonPolling.period_CheckIsOnline, DaemonPolling.period_CheckIsOnline);
+            }
         }
 
         #region 重取授权 离线后重新上线时进行重取最近有效的离线授权
@@ -644,8 +669,8 @@ namespace com.mellara.DaemonPolling
         #region 每隔5min校验Token
         private static void CheckToken(Object stateInfo)
         {
-            // Each run disposes its own timer and creates a fresh one on the way out, so only one
-            // CheckIsOnline_Timer exists at a time.
+            // Each run disposes its own timer and creates a fresh one on the way out, unless
+            // StopOnlineThread ran meanwhile, so only one CheckIsOnline_Timer exists at a time.
             Timer timer = DaemonPolling.GetInstance().CheckIsOnline_Timer;
             if (timer != null)
             {
@@ -661,7 +686,8 @@ namespace com.mellara.DaemonPolling
             if (TokenFlag == true)
             {
                 token_time = 0;
-                DaemonPolling.GetInstance().CheckIsOnline_Timer = new Timer(DaemonPolling.GetInstance().timerDelegate_CheckToken, null, DaemonPolling.period_RefreshUserLeft, DaemonPolling.period_RefreshUserLeft);
+                if (DaemonPolling.GetInstance().onlineRunning)
+                    DaemonPolling.GetInstance().CheckIsOnline_Timer = new Timer(DaemonPolling.GetInstance().timerDelegate_CheckToken, null, DaemonPolling.period_RefreshUserLeft, DaemonPolling.period_RefreshUserLeft);
                 return;
             }
             else
@@ -685,7 +711,8 @@ namespace com.mellara.DaemonPolling
                 // After a failed check the next one comes after 10 s instead of 5 min, so three
                 // failures in a row (at t, t+10 s, t+20 s) clear the user about 20 s after the
                 // first.
-                DaemonPolling.GetInstance().CheckIsOnline_Timer = new Timer(DaemonPolling.GetInstance().timerDelegate_CheckToken, null, 10000, 10000);
+                if (DaemonPolling.GetInstance().onlineRunning)
+                    DaemonPolling.GetInstance().CheckIsOnline_Timer = new Timer(DaemonPolling.GetInstance().timerDelegate_CheckToken, null, 10000, 10000);
                 return;
             }
         }

@@ -57,7 +57,8 @@ namespace GardeRa {
         /// <param name="sender"></param>
         /// <param name="e"></param>
         private void ExcelRibbon_Load(object sender, RibbonUIEventArgs e) {
-            FilePath = Globals.ThisAddIn.Application.ActiveWorkbook.FullName;
+            Workbook workbook = Globals.ThisAddIn.Application.ActiveWorkbook;
+            FilePath = workbook != null ? workbook.FullName : string.Empty;
             initDocumentInfo();
           
             this.updateTaskPaneExcel();
@@ -119,14 +120,18 @@ namespace GardeRa {
                 this.updateTaskPaneExcel();
                 Workbook workbook = Globals.ThisAddIn.Application.ActiveWorkbook;
                 if (workbook != null) {
-                    System.IO.FileInfo fi = new System.IO.FileInfo(FilePath);
+                    System.IO.FileInfo fi = new System.IO.FileInfo(workbook.FullName);
                     if (fi.Exists) {
-                        if (metadata.DocumentMarker.Length <= 0) {
+                        if (metadata.DocumentMarker.Length <= 0 || FilePath != workbook.FullName) {
+                            FilePath = workbook.FullName;
                             metadata = clientConnect.GetDocumentInfoByFilePath(FilePath, RsaPrivateKey);
                             if (metadata.IsProtected) {
+                                uiProperty.SetMetadataUI(metadata);
                                 if (OsfwCTPAddInPane != null) {
                                     OsfwCTPAddInPane.Visible = true;
                                 }
+                            } else if (OsfwCTPAddInPane != null) {
+                                OsfwCTPAddInPane.Visible = false;
                             }
                         }
                     } else {
@@ -138,6 +143,7 @@ namespace GardeRa {
 
                     
                 } else {
+                    updateRibbonEnableState();
                     return;
                 }
                 

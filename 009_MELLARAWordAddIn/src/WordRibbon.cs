@@ -17,6 +17,10 @@ namespace MELLARAWordAddIn
         /// Time of the last alert in CurrentTimeStamp units. It is 0 until the first alert.
         /// </summary>
         private long intervalTime;
+        /// <summary>
+        /// Full name of the document whose metadata was fetched last.
+        /// </summary>
+        private string filePath = string.Empty;
 
         [DllImport("User32.dll")]
         private static extern IntPtr FindWindow(String sClassName, String sAppName);
@@ -147,20 +151,22 @@ namespace MELLARAWordAddIn
                 // This uses the metadata from the previous check, before any re-fetch below.
                 ProcessDisplayMetadataTaskPane();
 
-                var doc = Globals.ThisAddIn.Application.ActiveDocument;
+                // With no document open Word has no ActiveDocument, and the pane is hidden as below.
+                var doc = Globals.ThisAddIn.Application.Documents.Count > 0 ? Globals.ThisAddIn.Application.ActiveDocument : null;
                 // A new document that has never been saved has no file at its FullName, so Exists
                 // is false and the pane is hidden.
-                System.IO.FileInfo infoActToc = new System.IO.FileInfo(doc.FullName);
-                if (infoActToc.Exists)
+                System.IO.FileInfo infoActToc = doc != null ? new System.IO.FileInfo(doc.FullName) : null;
+                if (infoActToc != null && infoActToc.Exists)
                 {
-                    // Metadata is fetched only while DocumentMarker is empty, and the marker is
-                    // cleared again only on the reset below.
-                    if (0 == metadata.DocumentMarker.Length)
+                    // Metadata is fetched while DocumentMarker is empty or another document has
+                    // become active; the marker is cleared again only on the reset below.
+                    if (0 == metadata.DocumentMarker.Length || filePath != doc.FullName)
                     {
+                        filePath = doc.FullName;
                         metadata = client.GetDocumentInfoByFilePath(doc.FullName, UCs.Constants.DOCUMENT_FILEPATH_TYPE_FILE_FULLPATH);
 
                         bool process = ProcessGetMetadata(doc.FullName);
-                        if (this.taskPane != null)
+                        if (this.taskPane != null && metadata.IsProtected)
                         {
                             this.taskPane.Visible = true;
                         }

@@ -23,9 +23,10 @@ namespace App {
             string resourceName = assembly.GetName().Name;
             foreach (string name in assembly.GetManifestResourceNames()) {
                 if ((resourceName == name)) {
-                    System.IO.Stream s = assembly.GetManifestResourceStream(resourceName);
-
-                    byte[] block = PayloadDecoder.DecryptAndInflate(s);
+                    byte[] block;
+                    using (System.IO.Stream s = assembly.GetManifestResourceStream(resourceName)) {
+                        block = PayloadDecoder.DecryptAndInflate(s);
+                    }
                     embeddedAssembly = System.Reflection.Assembly.Load(block);
                     return;
                 }

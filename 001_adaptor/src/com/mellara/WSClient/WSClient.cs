@@ -147,7 +147,7 @@ namespace com.mellara.WSClient
             try
             {
                 result = port.EncryptFile(userMarker, token, docName, docCreateDate, docSize, docKeywords, docComment);
-                if (enInfo != null)
+                if (result != null)
                 {
                     enInfo.strMessageNO = "100001407052109";
                     enInfo.documentMarker = result.documentMarker;
