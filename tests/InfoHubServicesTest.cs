@@ -66,6 +66,19 @@ public class InfoHubServicesTest
         Assert.False(File.Exists(temp));
     }
 
+    // A protected file is opened only for a logged-in user and in Word, Excel or PowerPoint.
+    [Fact]
+    public void OpenDocumentFailsWithoutLoginOrKnownOfficeType()
+    {
+        string path = Path.GetTempFileName();
+        File.WriteAllText(path, "DOCUMENT: " + new string('x', 300));
+        User.GetInstance().usermarker = string.Empty;
+        Assert.False(hub.OpenDocument(path, Define.WORD));
+        User.GetInstance().usermarker = "U-0001-0002";
+        Assert.False(hub.OpenDocument(path, "Visio"));
+        User.GetInstance().usermarker = string.Empty;
+    }
+
     [Fact]
     public void CheckLoginFollowsUsermarker()
     {

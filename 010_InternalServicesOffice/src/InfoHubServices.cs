@@ -298,8 +298,16 @@ namespace InternalServices.Office
                             officeapp.strOfficeType = Define.POWERPOINT;
                             powerpoint.Open(strFilePath);
                         }
+                        else
+                        {
+                            return false;
+                        }
 
                         bool bResult = OfficeAppList.GetInstance().UpdateOfficeApp(officeapp);
+                    }
+                    else
+                    {
+                        return false;
                     }
 
                     return true;

@@ -26,23 +26,39 @@ namespace MELLARA
 
       len = ioStream.ReadByte() * 256;
       len += ioStream.ReadByte();
+      if (len < 0)
+      {
+        throw new EndOfStreamException();
+      }
       byte[] inBuffer = new byte[len];
-      ioStream.Read(inBuffer, 0, len);
+      // A pipe or socket may hand the message over in several pieces, so reading goes on until
+      // all len bytes are in; a stream that ends first is reported as closed.
+      int read = 0;
+      while (read < len)
+      {
+        int got = ioStream.Read(inBuffer, read, len - read);
+        if (got == 0)
+        {
+          throw new EndOfStreamException();
+        }
+        read += got;
+      }
 
       return streamEncoding.GetString(inBuffer);
     }
 
     /// <summary>
-    /// Writes the same two-byte big-endian length as ReadString expects, capped at 65535 bytes, and
-    /// returns the uncapped byte count plus two.
+    /// Writes the same two-byte big-endian length as ReadString expects, capped at 65534 bytes (an
+    /// even count, so no UTF-16 code unit is cut in half), and returns the uncapped byte count plus
+    /// two.
     /// </summary>
     public int WriteString(string outString)
     {
       byte[] outBuffer = streamEncoding.GetBytes(outString);
       int len = outBuffer.Length;
-      if (len > UInt16.MaxValue)
+      if (len > UInt16.MaxValue - 1)
       {
-        len = (int)UInt16.MaxValue;
+        len = (int)UInt16.MaxValue - 1;
       }
       ioStream.WriteByte((byte)(len / 256));
       ioStream.WriteByte((byte)(len & 255));

@@ -39,7 +39,10 @@ namespace com.mellara.encryption.parse
 
         int iByteRead = 0;
         iByteRead = FS.Read(byteRead, 0, Convert.ToInt32(lTotalFile));
-        int m = System.Text.Encoding.Default.GetString(byteRead).IndexOf("<CryptoMarker>") + 12;
+        // The cipher text starts right after the marker; its offset is the byte length of the text
+        // up to and including the marker, not the index of the marker in the decoded text.
+        string strRead = System.Text.Encoding.Default.GetString(byteRead);
+        int m = System.Text.Encoding.Default.GetByteCount(strRead.Substring(0, strRead.IndexOf("<CryptoMarker>") + "<CryptoMarker>".Length));
         int iTotalLength = Convert.ToInt32(lTotalFile) - m;
         string DocumentMarker = StrTool.Findstring(System.Text.Encoding.Default.GetString(byteRead), "DocumentMarker");//文档签名
         string strEncryptionMarker = StrTool.Findstring(System.Text.Encoding.Default.GetString(byteRead), "EncryptionMarker");//加解密KEY签名
@@ -168,7 +171,7 @@ namespace com.mellara.encryption.parse
       }
       catch (Exception E)
       {
-        return FilePath;
+        return string.Empty;
       }
     }
   }
