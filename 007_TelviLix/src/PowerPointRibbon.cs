@@ -252,8 +252,8 @@ namespace TelviLix
         /// </summary>
         private bool CheckLoginandSetRibbonStatus()
         {
-            // Any exception is swallowed and still returns true; false is returned only when
-            // ActivePresentation is null.
+            // With no presentation, or when the lookup throws, the metadata of the last document is
+            // dropped and false is returned.
             try
             {
                 WSOfficeClient wsclient = new WSOfficeClient();
@@ -262,6 +262,7 @@ namespace TelviLix
                 else
                 {
                     currentdoc = string.Empty;
+                    metadata = new com.mellara.entity.OfficeMetadata();
                     return false;
                 }
                 metadata = wsclient.GetDocumentInfoByWindowsTitle(currentdoc);
@@ -280,6 +281,9 @@ namespace TelviLix
             }
             catch (Exception)
             {
+                currentdoc = string.Empty;
+                metadata = new com.mellara.entity.OfficeMetadata();
+                return false;
             }
             return true;
         }

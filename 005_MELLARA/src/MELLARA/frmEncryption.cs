@@ -59,6 +59,7 @@ namespace MELLARA
 		}
         public frmEncryption(int x, int y)
         {
+            InitializeComponent();
             this.SetDesktopLocation(x, y);
         }
 		/// <summary>
@@ -214,9 +215,8 @@ namespace MELLARA
 		private void Organization_Click(object sender, System.EventArgs e)
 		{
 			System.Windows.Forms.FolderBrowserDialog dlg=new  System.Windows.Forms.FolderBrowserDialog();
-            // The initial path is the sender's ToString text, which is the button's own
-            // description rather than a folder.
-            dlg.SelectedPath = sender.ToString();
+            // The dialog starts in the folder of the current target file, if one is set.
+            dlg.SelectedPath = txtEncryptFilename.Text.Length > 0 ? System.IO.Path.GetDirectoryName(txtEncryptFilename.Text) : string.Empty;
 			if(dlg.ShowDialog()==DialogResult.OK)
 			{
 				string strExtension = System.IO.Path.GetExtension(txtOriginalFilename.Text);
@@ -421,25 +421,30 @@ namespace MELLARA
                 }
                 // The whole file is read into memory. A length above int.MaxValue makes
                 // Convert.ToInt32 throw, and the outer catch reports that as a failure to encrypt.
-                FileStream myFileStream0 = new FileStream(strOriginalFilename, System.IO.FileMode.Open);
-                long i0=myFileStream0.Length;
-                byte [] b0=new byte[i0];
-                myFileStream0.Read(b0, 0, Convert.ToInt32(i0));
-                myFileStream0.Close();
+                byte [] b0;
+                using (FileStream myFileStream0 = new FileStream(strOriginalFilename, System.IO.FileMode.Open))
+                {
+                    long i0=myFileStream0.Length;
+                    b0=new byte[i0];
+                    myFileStream0.Read(b0, 0, Convert.ToInt32(i0));
+                    myFileStream0.Close();
+                }
                 // The temporary Office output is deleted only after its bytes are in memory,
                 // because the AES step needs them.
                 if (strTempEncryFileName != string.Empty)
                     System.IO.File.Delete(strTempEncryFileName);
                 byte [] bEncryption=com.mellara.encryption.AES.Encrypt(b0, strUserDefinedKey);
-                FileStream myFileStream = new FileStream(txtEncryptFilename.Text, FileMode.Create);
-				// The output starts with the text header in the system default code page, followed
-				// directly by the ciphertext. The header's byte length therefore depends on that
-				// code page, and a reader has to find the end of the header by its closing tag
-				// rather than by a fixed size.
-				myFileStream.Write(System.Text.Encoding.Default.GetBytes(strContext), 0, System.Text.Encoding.Default.GetBytes(strContext).Length);
-				long i=myFileStream.Seek(0, SeekOrigin.End);
-				myFileStream.Write(bEncryption, 0, bEncryption.Length);
-				myFileStream.Close();
+                using (FileStream myFileStream = new FileStream(txtEncryptFilename.Text, FileMode.Create))
+                {
+					// The output starts with the text header in the system default code page, followed
+					// directly by the ciphertext. The header's byte length therefore depends on that
+					// code page, and a reader has to find the end of the header by its closing tag
+					// rather than by a fixed size.
+					myFileStream.Write(System.Text.Encoding.Default.GetBytes(strContext), 0, System.Text.Encoding.Default.GetBytes(strContext).Length);
+					long i=myFileStream.Seek(0, SeekOrigin.End);
+					myFileStream.Write(bEncryption, 0, bEncryption.Length);
+					myFileStream.Close();
+                }
 				com.mellara.adaptor.InternalServiceClient i_Client=new com.mellara.adaptor.InternalServiceClient();
                 // The server is told about the new document only after the output file has been
                 // fully written and closed.

@@ -115,7 +115,9 @@ namespace com.mellara.@global
 
                     #endregion
 
-                    return 0;
+                    // Returning nonzero swallows Print Screen while authorized documents are open; otherwise
+                    // the keystroke goes on down the hook chain.
+                    return alDocMarker.Count > 0 ? 1 : CallNextHookEx(hKeyboardHook, nCode, wParam, lParam);
                 }
                 #endregion
             }

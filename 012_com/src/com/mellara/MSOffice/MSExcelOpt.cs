@@ -102,7 +102,7 @@ namespace com.mellara.MSOffice
         private void onBeforePrint(Workbook Wb, object Cancel)
         {
             com.mellara.entity.OfficeApp officeApp = com.mellara.global.OfficeAppList.GetInstance().GetOfficeAppByTempFilePath(Wb.FullName);
-            if (officeApp.metadata.IsProtected)
+            if (!officeApp.metadata.IsProtected)
             {
                 return;
             }
@@ -153,7 +153,7 @@ namespace com.mellara.MSOffice
             com.mellara.entity.OfficeApp officeApp = com.mellara.global.OfficeAppList.GetInstance().GetOfficeAppByTempFilePath(Wb.FullName);
             if (officeApp.metadata.IsProtected)
             {
-                com.mellara.global.MsgDef.ShowDialog("文件尚未被加密保护，无法执行该操作!");
+                com.mellara.global.MsgDef.ShowDialog("该文件已经被加密保护，无法执行该操作!");
                 Cancel = true;
             }
         }

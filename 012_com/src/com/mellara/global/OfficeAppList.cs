@@ -168,6 +168,9 @@ namespace com.mellara.@global
             }
             catch (System.Exception E)
             {
+                // A file still locked by the closing Office process is left to MELLARA's deletion timer.
+                InternalServices.Office.AsynDeleteOfficeDocumentList.GetInstance().Add(strTempFileName);
+                return false;
             }
 
             return true;
