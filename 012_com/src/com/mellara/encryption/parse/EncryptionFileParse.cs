@@ -44,8 +44,8 @@ namespace com.mellara.encryption.parse
         string strRead = System.Text.Encoding.Default.GetString(byteRead);
         int m = System.Text.Encoding.Default.GetByteCount(strRead.Substring(0, strRead.IndexOf("<CryptoMarker>") + "<CryptoMarker>".Length));
         int iTotalLength = Convert.ToInt32(lTotalFile) - m;
-        string DocumentMarker = StrTool.Findstring(System.Text.Encoding.Default.GetString(byteRead), "DocumentMarker");//文档签名
-        string strEncryptionMarker = StrTool.Findstring(System.Text.Encoding.Default.GetString(byteRead), "EncryptionMarker");//加解密KEY签名
+        string DocumentMarker = StrTool.Findstring(strRead, "DocumentMarker");//文档签名
+        string strEncryptionMarker = StrTool.Findstring(strRead, "EncryptionMarker");//加解密KEY签名
         InternalServiceClient isc = new InternalServiceClient();
        
         EncryptionInfo objEncryptionInfo = isc.GetAuthorEncryptionInfo(DocumentMarker, strEncryptionMarker);
