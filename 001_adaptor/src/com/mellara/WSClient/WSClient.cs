@@ -31,12 +31,12 @@ namespace com.mellara.WSClient
 
         public void Login(String login, String password)
         {
-            adaptor.WSServiceReference.user client = new adaptor.WSServiceReference.user();
+            adaptor.WSServiceReference.user loginUser = new adaptor.WSServiceReference.user();
             adaptor.WSServiceReference.AppBizDelegateClient port = new adaptor.WSServiceReference.AppBizDelegateClient("HttpsBinding_IAppBizDelegate", this._secKey);
 
             try
             {
-                client = port.Login(login, password);
+                loginUser = port.Login(login, password);
             }
             catch (Exception e)
             {
@@ -48,13 +48,13 @@ namespace com.mellara.WSClient
             }
 
 
-            if (client.login == null)
+            if (loginUser.login == null)
             {
                 User.GetInstance().MessageNO = "100001407070801";
                 return;
             }
 
-            if (client.login.Length == 0)
+            if (loginUser.login.Length == 0)
             {
                 User.GetInstance().MessageNO = "100001407070801";
                 return;
@@ -62,15 +62,15 @@ namespace com.mellara.WSClient
             }
 
 
-            User.GetInstance().firstname = client.firstname;
-            User.GetInstance().lastname = client.lastname;
-            User.GetInstance().login = client.login;
-            User.GetInstance().loginDate = client.loginDate;
-            User.GetInstance().loginDateSpecified = client.loginDateSpecified;
-            User.GetInstance().password = client.password;
-            User.GetInstance().token = client.token;
-            User.GetInstance().usermarker = client.usermarker;
-            User.GetInstance().userType = client.userType;
+            User.GetInstance().firstname = loginUser.firstname;
+            User.GetInstance().lastname = loginUser.lastname;
+            User.GetInstance().login = loginUser.login;
+            User.GetInstance().loginDate = loginUser.loginDate;
+            User.GetInstance().loginDateSpecified = loginUser.loginDateSpecified;
+            User.GetInstance().password = loginUser.password;
+            User.GetInstance().token = loginUser.token;
+            User.GetInstance().usermarker = loginUser.usermarker;
+            User.GetInstance().userType = loginUser.userType;
             User.GetInstance().MessageNO = "100001407070500";
         }
 
@@ -655,10 +655,10 @@ namespace com.mellara.WSClient
             try
             {
                 adaptor.WSServiceReference.AppBizDelegateClient port = new adaptor.WSServiceReference.AppBizDelegateClient("HttpsBinding_IAppBizDelegate", this._secKey);
-                String strAES = string.Empty;
+                String strRC4 = string.Empty;
 
-                strAES = new string(RC4.RC4Encrypt((mellara.global.OfflineToken.getInstance().strToken + mellara.global.OfflineToken.getInstance().strHostName + Convert.ToString(TimeTool.CurrentTimeStamp())).ToCharArray(), UserMarker.ToCharArray()));
-                String parameter = EncodingMode(strAES);
+                strRC4 = new string(RC4.RC4Encrypt((mellara.global.OfflineToken.getInstance().strToken + mellara.global.OfflineToken.getInstance().strHostName + Convert.ToString(TimeTool.CurrentTimeStamp())).ToCharArray(), UserMarker.ToCharArray()));
+                String parameter = EncodingMode(strRC4);
 
                 adaptor.WSServiceReference.authorizationDescription[] result = port.GetMostUsefulAuthorizationOffline(parameter, mellara.global.OfflineToken.getInstance().strToken, mellara.global.OfflineToken.getInstance().strHostName, TimeTool.CurrentTimeStamp(), "");
 
@@ -715,9 +715,9 @@ namespace com.mellara.WSClient
             try
             {
                 adaptor.WSServiceReference.AppBizDelegateClient port = new adaptor.WSServiceReference.AppBizDelegateClient("HttpsBinding_IAppBizDelegate", this._secKey);
-                String strAES = string.Empty;
-                strAES = new string(RC4.RC4Encrypt((mellara.global.OfflineToken.getInstance().strToken + mellara.global.OfflineToken.getInstance().strHostName + Convert.ToString(TimeTool.CurrentTimeStamp())).ToCharArray(), UserMarker.ToCharArray()));
-                String parameter = EncodingMode(strAES);
+                String strRC4 = string.Empty;
+                strRC4 = new string(RC4.RC4Encrypt((mellara.global.OfflineToken.getInstance().strToken + mellara.global.OfflineToken.getInstance().strHostName + Convert.ToString(TimeTool.CurrentTimeStamp())).ToCharArray(), UserMarker.ToCharArray()));
+                String parameter = EncodingMode(strRC4);
 
                 adaptor.WSServiceReference.authorizationDescription[] result = port.GetRecentUsefulAuthorizationOffline(parameter, mellara.global.OfflineToken.getInstance().strToken, mellara.global.OfflineToken.getInstance().strHostName, TimeTool.CurrentTimeStamp(), "");
 
@@ -777,13 +777,13 @@ namespace com.mellara.WSClient
             try
             {
                 adaptor.WSServiceReference.AppBizDelegateClient port = new adaptor.WSServiceReference.AppBizDelegateClient("HttpsBinding_IAppBizDelegate", this._secKey);
-                String strAES = string.Empty;
+                String strRC4 = string.Empty;
 
-                strAES = new string(RC4.RC4Encrypt((mellara.global.OfflineToken.getInstance().strToken + mellara.global.OfflineToken.getInstance().strHostName + Convert.ToString(TimeTool.CurrentTimeStamp())).ToCharArray(), UserMarker.ToCharArray()));
+                strRC4 = new string(RC4.RC4Encrypt((mellara.global.OfflineToken.getInstance().strToken + mellara.global.OfflineToken.getInstance().strHostName + Convert.ToString(TimeTool.CurrentTimeStamp())).ToCharArray(), UserMarker.ToCharArray()));
                
 
                 
-                String parameter = EncodingMode(strAES);
+                String parameter = EncodingMode(strRC4);
 
                 adaptor.WSServiceReference.authorizationDescription[] result = port.GetRecentChangeAuthorizationOffline(parameter, mellara.global.OfflineToken.getInstance().strToken, mellara.global.OfflineToken.getInstance().strHostName, TimeTool.CurrentTimeStamp(), ValidFrom, ExpireTo, "");
 
@@ -839,7 +839,7 @@ namespace com.mellara.WSClient
         {
             string resultMessage = string.Empty;
             adaptor.WSServiceReference.AppBizDelegateClient port = new adaptor.WSServiceReference.AppBizDelegateClient("HttpsBinding_IAppBizDelegate", this._secKey);
-            long ttt1 = TimeTool.ConvertDateTimeInt(DateTime.Now);
+            long currentTime = TimeTool.ConvertDateTimeInt(DateTime.Now);
             try
             {
 
@@ -851,7 +851,7 @@ namespace com.mellara.WSClient
                 string RC4Info = new string(RC4.RC4Encrypt((mellara.global.OfflineToken.getInstance().strToken).ToCharArray(), temp.ToCharArray()));
                 string RC4InfoTemp = EncodingMode(RC4Info);
                 string strPara2 = mellara.encryption.MD5Hashing.HashString(RC4InfoTemp).ToUpper();
-                resultMessage = port.SyncUserBehaviorOffline(UserMarker, mellara.global.OfflineToken.getInstance().strToken, mellara.global.OfflineToken.getInstance().strHostName, ttt1, optTime, optType, DocumentMarkerTemp, logMarker, strPara2, "", optException, optDetail);
+                resultMessage = port.SyncUserBehaviorOffline(UserMarker, mellara.global.OfflineToken.getInstance().strToken, mellara.global.OfflineToken.getInstance().strHostName, currentTime, optTime, optType, DocumentMarkerTemp, logMarker, strPara2, "", optException, optDetail);
             }
             catch (Exception e)
             {
@@ -872,11 +872,11 @@ namespace com.mellara.WSClient
             UpgradeInfo rValue = new UpgradeInfo();
             try
             {
-                adaptor.WSServiceReference.updateInfo aaa = port.GetUpdateInfo();
-                rValue.comment = aaa.comment;
-                rValue.downloadURL = aaa.downloadUrl;
-                rValue.versionCompatibility = aaa.compatibility;
-                rValue.versionDownload = aaa.downloadVersion;
+                adaptor.WSServiceReference.updateInfo updateInfo = port.GetUpdateInfo();
+                rValue.comment = updateInfo.comment;
+                rValue.downloadURL = updateInfo.downloadUrl;
+                rValue.versionCompatibility = updateInfo.compatibility;
+                rValue.versionDownload = updateInfo.downloadVersion;
             }
             catch (Exception e)
             {
