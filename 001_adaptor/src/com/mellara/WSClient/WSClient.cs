@@ -239,7 +239,7 @@ namespace com.mellara.WSClient
                     rAD.screenCapturePermission = ad.screenCapturePermission;
                     rAD.validFrom = ad.validFrom;
                     rAD.AuthorizationMarker = ad.authMarker;
-                    int i = retobject.Add(rAD);
+                    retobject.Add(rAD);
                 }
 
             }
@@ -492,7 +492,7 @@ namespace com.mellara.WSClient
                     rAD.screenCapturePermission = ad.screenCapturePermission;
                     rAD.validFrom = ad.validFrom;
                     rAD.AuthorizationMarker = ad.authMarker;
-                    int i = ArrayRetObj.Add(rAD);
+                    ArrayRetObj.Add(rAD);
                 }
 
                 port.Close();
@@ -550,7 +550,7 @@ namespace com.mellara.WSClient
                     rAD.AuthorizationEnabled = ad.authEnable;
 
 
-                    int i = ArrayRetObj.Add(rAD);
+                    ArrayRetObj.Add(rAD);
                 }
 
             }
@@ -587,7 +587,7 @@ namespace com.mellara.WSClient
                     rEnInfo.encryptionType = enInfo.encryptionType;
                     rEnInfo.encryptionVersion = enInfo.encryptionVersion;
                     rEnInfo.userMarker = userMarker;
-                    int i = ArrayRetObj.Add(rEnInfo);
+                    ArrayRetObj.Add(rEnInfo);
                 }
 
             }
@@ -754,7 +754,7 @@ namespace com.mellara.WSClient
                     rAD.screenCapturePermission = result[i].screenCapturePermission;
                     rAD.validFrom = result[i].validFrom;
                     rAD.AuthorizationMarker = result[i].authMarker;
-                    int retobjindex = ArrayRetObj.Add(rAD);
+                    ArrayRetObj.Add(rAD);
                 }
 
 
@@ -896,11 +896,9 @@ namespace com.mellara.WSClient
         /// <returns>转换后的字符串</returns>
         private string EncodingMode(String hexStr)
         {
-            String result = String.Empty;
             String hexEncodedTemp = StrTool.StringToHex(hexStr);
             byte[] bytesToEncode = Encoding.UTF8.GetBytes(hexEncodedTemp);
-            result = Convert.ToBase64String(bytesToEncode);
-            return result;
+            return Convert.ToBase64String(bytesToEncode);
         }
 
         public bool CheckToken()
