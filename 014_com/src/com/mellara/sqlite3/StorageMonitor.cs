@@ -17,8 +17,8 @@ namespace com.mellara.sqlite3
 		/// </summary>
 		public StorageMonitor()
 		{
-            string srtTempPath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
-            FilePath = srtTempPath + @"\MELLARA.AES.C2EE.Integration\storage\c2ee.db";
+            string applicationData = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
+            FilePath = applicationData + @"\MELLARA.AES.C2EE.Integration\storage\c2ee.db";
 		}
 
 
@@ -613,9 +613,9 @@ namespace com.mellara.sqlite3
 					// unchanged, so callers must pass it in lower case to find the row.
 					command.Parameters.Add(new SQLiteParameter("@ppControlType", ControlType.ToLower()));
 					command.Parameters.Add(new SQLiteParameter("@ppStatus", Status));
-					int x = Convert.ToInt32(command.ExecuteScalar());
+					int existingCount = Convert.ToInt32(command.ExecuteScalar());
 
-					if (x == 0)
+					if (existingCount == 0)
 					{
 						strSQLString = "insert into DocumentControl(DocumentMarker,VisitTime,ControlType,Status) " +
 							"values " +
