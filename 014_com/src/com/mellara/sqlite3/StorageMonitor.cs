@@ -318,7 +318,7 @@ namespace com.mellara.sqlite3
 						wReaderAuthorization.OwnerMarker = Convert.ToString(reader["UserMarker"]);
 						wReaderAuthorization.ReaderMarker = Convert.ToString(reader["ReaderMarker"]);
 						wReaderAuthorization.AuthorizationMarker = Convert.ToString(reader["AuthorizationMarker"]);
-						int x = wInfoArray.Add(wReaderAuthorization);
+						wInfoArray.Add(wReaderAuthorization);
 					}
 				}
 				connection.Close();
@@ -696,7 +696,7 @@ namespace com.mellara.sqlite3
 					while (reader.Read())
 					{
 						String wDocumentMarker = Convert.ToString(reader["DocumentMarker"]);
-						int a = wInfoArray.Add(wDocumentMarker);
+						wInfoArray.Add(wDocumentMarker);
 					}
 				}
 				connection.Close();
