@@ -72,18 +72,18 @@ namespace com.mellara.sqlite3
 			ArrayList arrayList = new ArrayList();
 			try
 			{
-				ExtName value = new ExtName();
+				ExtName extName = new ExtName();
 				this.m_SQLiteConnection.Open();
 				string commandText = StringTable.ReadString(11481);
-				SQLiteCommand sQLiteCommand = new SQLiteCommand(commandText, this.m_SQLiteConnection);
-				using (SQLiteDataReader sQLiteDataReader = sQLiteCommand.ExecuteReader())
+				SQLiteCommand command = new SQLiteCommand(commandText, this.m_SQLiteConnection);
+				using (SQLiteDataReader reader = command.ExecuteReader())
 				{
-					while (sQLiteDataReader.Read())
+					while (reader.Read())
 					{
-						value = new ExtName();
-						value.m_ExtName = Convert.ToString(sQLiteDataReader[StringTable.ReadString(11578)]);
-						value.m_CDocumentTemplate = Convert.ToString(sQLiteDataReader[StringTable.ReadString(11593)]);
-						arrayList.Add(value);
+						extName = new ExtName();
+						extName.m_ExtName = Convert.ToString(reader[StringTable.ReadString(11578)]);
+						extName.m_CDocumentTemplate = Convert.ToString(reader[StringTable.ReadString(11593)]);
+						arrayList.Add(extName);
 					}
 				}
 				this.m_SQLiteConnection.Close();
@@ -106,13 +106,13 @@ namespace com.mellara.sqlite3
 			{
 				this.m_SQLiteConnection.Open();
 				string commandText = StringTable.ReadString(11689);
-				SQLiteCommand sQLiteCommand = new SQLiteCommand(commandText, this.m_SQLiteConnection);
-				sQLiteCommand.Parameters.Add(new SQLiteParameter(StringTable.ReadString(11816), strExtName));
-				using (SQLiteDataReader sQLiteDataReader = sQLiteCommand.ExecuteReader())
+				SQLiteCommand command = new SQLiteCommand(commandText, this.m_SQLiteConnection);
+				command.Parameters.Add(new SQLiteParameter(StringTable.ReadString(11816), strExtName));
+				using (SQLiteDataReader reader = command.ExecuteReader())
 				{
-					while (sQLiteDataReader.Read())
+					while (reader.Read())
 					{
-						arrayList.Add(Convert.ToString(sQLiteDataReader[StringTable.ReadString(11593)]));
+						arrayList.Add(Convert.ToString(reader[StringTable.ReadString(11593)]));
 					}
 				}
 				this.m_SQLiteConnection.Close();
