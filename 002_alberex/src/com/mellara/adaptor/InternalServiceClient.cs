@@ -105,7 +105,7 @@ namespace com.mellara.adaptor
             try
             {
                 alberex.InternalServiceClient.InternalServieClient client = new alberex.InternalServiceClient.InternalServieClient("BasicHttpBinding_IInternalServie", INTERNAL_SERVICE_ENDPOINT + "InternalServie.svc");
-                strResult = ((IInternalServie)client).GetExternalFunction(strMenuName, EncryptionMarker);
+                strResult = client.GetExternalFunction(strMenuName, EncryptionMarker);
                
                 client.Close();
             }
@@ -122,7 +122,7 @@ namespace com.mellara.adaptor
             try
             {
                 alberex.InternalServiceClient.InternalServieClient client = new alberex.InternalServiceClient.InternalServieClient("BasicHttpBinding_IInternalServie", INTERNAL_SERVICE_ENDPOINT + "InternalServie.svc");
-                strResult = ((IInternalServie)client).SyncTimeZone(strTimeZone);
+                strResult = client.SyncTimeZone(strTimeZone);
 
                 client.Close();
             }
@@ -139,7 +139,7 @@ namespace com.mellara.adaptor
             try
             {
                 alberex.InternalServiceClient.InternalServieClient client = new alberex.InternalServiceClient.InternalServieClient("BasicHttpBinding_IInternalServie", INTERNAL_SERVICE_ENDPOINT + "InternalServie.svc");
-                strResult = ((IInternalServie)client).SyncLanguage(strLanguage);
+                strResult = client.SyncLanguage(strLanguage);
 
                 client.Close();
             }
@@ -156,7 +156,7 @@ namespace com.mellara.adaptor
             try
             {
                 alberex.InternalServiceClient.InternalServieClient client = new alberex.InternalServiceClient.InternalServieClient("BasicHttpBinding_IInternalServie", INTERNAL_SERVICE_ENDPOINT + "InternalServie.svc");
-                alberex.InternalServiceClient.EncryptionInfo objEcov = ((IInternalServie)client).GetAuthorEncryptionInfo(strDocumentMarker, EncryptionMarker);
+                alberex.InternalServiceClient.EncryptionInfo objEcov = client.GetAuthorEncryptionInfo(strDocumentMarker, EncryptionMarker);
                 objEoi.DocumentMarker = objEcov.documentMarker;
                 objEoi.DocumentType = objEcov.documentType;
                 objEoi.EncryptionKey = objEcov.encryptionKey;
@@ -181,7 +181,7 @@ namespace com.mellara.adaptor
             try
             {
                 alberex.InternalServiceClient.InternalServieClient client = new alberex.InternalServiceClient.InternalServieClient("BasicHttpBinding_IInternalServie", INTERNAL_SERVICE_ENDPOINT + "InternalServie.svc");
-                strResult = ((IInternalServie)client).GetDispatchToken();
+                strResult = client.GetDispatchToken();
 
                 client.Close();
             }
@@ -197,7 +197,7 @@ namespace com.mellara.adaptor
             try
             {
                 alberex.InternalServiceClient.InternalServieClient client = new alberex.InternalServiceClient.InternalServieClient("BasicHttpBinding_IInternalServie", INTERNAL_SERVICE_ENDPOINT + "InternalServie.svc");
-                strResult = ((IInternalServie)client).GetServerStatus();
+                strResult = client.GetServerStatus();
 
                 Log4NetInstance.GetInstance().Info("服务端key：" + strResult);
 
@@ -216,7 +216,7 @@ namespace com.mellara.adaptor
             try
             {
                 alberex.InternalServiceClient.InternalServieClient client = new alberex.InternalServiceClient.InternalServieClient("BasicHttpBinding_IInternalServie", INTERNAL_SERVICE_ENDPOINT + "InternalServie.svc");
-                strResult = ((IInternalServie)client).SyncEncryptDocument(strEncryptionMarker);
+                strResult = client.SyncEncryptDocument(strEncryptionMarker);
 
                 client.Close();
             }
@@ -233,7 +233,7 @@ namespace com.mellara.adaptor
             try
             {
                 alberex.InternalServiceClient.InternalServieClient client = new alberex.InternalServiceClient.InternalServieClient("BasicHttpBinding_IInternalServie", INTERNAL_SERVICE_ENDPOINT + "InternalServie.svc");
-                object[] arrObj = ((IInternalServie)client).GetDocTemplate(strExtName);
+                object[] arrObj = client.GetDocTemplate(strExtName);
                 for (int i = 0; i < arrObj.Length; i++)
                 {
                     arrList.Add(arrObj[i].ToString());
@@ -255,7 +255,7 @@ namespace com.mellara.adaptor
             {
                 alberex.InternalServiceClient.ReaderAuthorization objR = new alberex.InternalServiceClient.ReaderAuthorization();
                 alberex.InternalServiceClient.InternalServieClient client = new alberex.InternalServiceClient.InternalServieClient("BasicHttpBinding_IInternalServie", INTERNAL_SERVICE_ENDPOINT + "InternalServie.svc");
-                objR = (alberex.InternalServiceClient.ReaderAuthorization)((IInternalServie)client).GetAuthorization(strDocumentMarker, strEncryptionMarker);
+                objR = client.GetAuthorization(strDocumentMarker, strEncryptionMarker);
 
                 objRao.DocumentMarker = objR.DocumentMarker;
                 objRao.DocumentType = objR.DocumentType;
@@ -305,7 +305,7 @@ namespace com.mellara.adaptor
                 uol.SyncTime = log.SyncTime;
                 uol.UserMarker = log.UserMarker;
 
-                nResult = ((IInternalServie)client).SyncUserOptLog(uol);
+                nResult = client.SyncUserOptLog(uol);
 
                 client.Close();
             }
@@ -324,7 +324,7 @@ namespace com.mellara.adaptor
                 alberex.InternalServiceClient.InternalServieClient client = new alberex.InternalServiceClient.InternalServieClient("BasicHttpBinding_IInternalServie", INTERNAL_SERVICE_ENDPOINT + "InternalServie.svc");
                 try
                 {
-                    blResult = ((IInternalServie)client).Logout(User.GetInstance().usermarker, new string(RC4.RC4Encrypt(User.GetInstance().strLocalToken.ToCharArray(), User.GetInstance().strLocalToken.ToCharArray())));
+                    blResult = client.Logout(User.GetInstance().usermarker, new string(RC4.RC4Encrypt(User.GetInstance().strLocalToken.ToCharArray(), User.GetInstance().strLocalToken.ToCharArray())));
                 }
                 catch (Exception exc)
                 {
@@ -358,7 +358,7 @@ namespace com.mellara.adaptor
 
                 alberex.InternalServiceClient.EncryptionInfo objECOV = new alberex.InternalServiceClient.EncryptionInfo();
 
-                objECOV = ((IInternalServie)client).EncryptDocument(objDEM);
+                objECOV = client.EncryptDocument(objDEM);
                 objEoi.DocumentMarker = objECOV.documentMarker;
                 objEoi.DocumentType = objECOV.documentType;
                 objEoi.EncryptionKey = objECOV.encryptionKey;
@@ -384,7 +384,7 @@ namespace com.mellara.adaptor
             {
                 alberex.InternalServiceClient.InternalServieClient client = new alberex.InternalServiceClient.InternalServieClient("BasicHttpBinding_IInternalServie", INTERNAL_SERVICE_ENDPOINT + "InternalServie.svc");
 
-                object[] arrAuthorRight = ((IInternalServie)client).GetRight(strControlType);
+                object[] arrAuthorRight = client.GetRight(strControlType);
                 client.Close();
                 for (int i = 0; i < arrAuthorRight.Length; i++)
                 {
@@ -405,7 +405,7 @@ namespace com.mellara.adaptor
             try
             {
                 alberex.InternalServiceClient.InternalServieClient client = new alberex.InternalServiceClient.InternalServieClient("BasicHttpBinding_IInternalServie", INTERNAL_SERVICE_ENDPOINT + "InternalServie.svc");
-                blResult = ((IInternalServie)client).ReleaseDocumentRight(strDocumentMarker);
+                blResult = client.ReleaseDocumentRight(strDocumentMarker);
                 client.Close();
 
             }
@@ -421,7 +421,7 @@ namespace com.mellara.adaptor
             try
             {
                 alberex.InternalServiceClient.InternalServieClient client = new alberex.InternalServiceClient.InternalServieClient("BasicHttpBinding_IInternalServie", INTERNAL_SERVICE_ENDPOINT + "InternalServie.svc");
-                blResult = ((IInternalServie)client).SetDocumentRight(strDocumentMarker,strControlType);
+                blResult = client.SetDocumentRight(strDocumentMarker,strControlType);
                 client.Close();
             }
             catch (Exception ex)
@@ -436,7 +436,7 @@ namespace com.mellara.adaptor
             try
             {
                 alberex.InternalServiceClient.InternalServieClient client = new alberex.InternalServiceClient.InternalServieClient("BasicHttpBinding_IInternalServie", INTERNAL_SERVICE_ENDPOINT + "InternalServie.svc");
-                info = ((IInternalServie)client).GetUpgradeInfo();
+                info = client.GetUpgradeInfo();
                 client.Close();
             }
             catch (Exception ex)
@@ -450,7 +450,7 @@ namespace com.mellara.adaptor
             try
             {
                 alberex.InternalServiceClient.InternalServieClient client = new alberex.InternalServiceClient.InternalServieClient("BasicHttpBinding_IInternalServie", INTERNAL_SERVICE_ENDPOINT + "InternalServie.svc");
-                bool bResult = ((IInternalServie)client).CheckLoginStatus();
+                bool bResult = client.CheckLoginStatus();
                 client.Close();
                 return bResult;
             }
@@ -465,7 +465,7 @@ namespace com.mellara.adaptor
             try
             {
                 alberex.InternalServiceClient.InternalServieClient client = new alberex.InternalServiceClient.InternalServieClient("BasicHttpBinding_IInternalServie", INTERNAL_SERVICE_ENDPOINT + "InternalServie.svc");
-                bool bResult = ((IInternalServie)client).GetDocumentRight(strDocumentMarker,strControlType);
+                bool bResult = client.GetDocumentRight(strDocumentMarker,strControlType);
                 client.Close();
                 return bResult;
             }
