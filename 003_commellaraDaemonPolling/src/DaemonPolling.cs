@@ -37,7 +37,7 @@ namespace com.mellara.DaemonPolling
         private volatile bool onlineRunning = false;
 
         /// <summary>
-        /// Periods as passed to the timers, which do not follow the period_ names: CheckToken every
+        /// Periods as passed to the timers: CheckToken every
         /// 300000 ms (5 min), OnToken every 600000 ms (10 min), ResetReaderMarker and
         /// RefreshUserLeft every 120000 ms (2 min), Reacquire every 300000 ms, and
         /// ReGetRecentUseful, ReGetRecentchange and ResetOfflineToken every 1200000 ms (20 min).
@@ -64,14 +64,14 @@ namespace com.mellara.DaemonPolling
         private System.Threading.TimerCallback timerDelegate_CheckToken = new TimerCallback(CheckToken);
 
         //定时时间
-        private static int period_GetRecentchange = 300000;
+        private static int period_Reacquire = 300000;
         private static int period_GetRecentUseful = 1200000;
-        private static int period_ResetReaderMarker = 1200000;
-        private static int period_ResetToken = 1200000;
-        private static int period_CheckToken = 120000;
-        private static int period_RefreshUserLeft = 300000;
-        private static int period_CheckIsOnline = 120000;
-        private static int period_ResetOfflineToken = 600000;
+        private static int period_GetRecentchange = 1200000;
+        private static int period_ResetOfflineToken = 1200000;
+        private static int period_ResetReaderMarker = 120000;
+        private static int period_CheckIsOnline = 300000;
+        private static int period_RefreshUserLeft = 120000;
+        private static int period_ResetToken = 600000;
 
         /// <summary>
         /// 获取DaemonPolling实例
@@ -94,7 +94,7 @@ namespace com.mellara.DaemonPolling
             /*********
              * Reacquire
             */
-            reacquire_Timer = new Timer(timerDelegate_reacquire, null, 3000, period_GetRecentchange);
+            reacquire_Timer = new Timer(timerDelegate_reacquire, null, 3000, period_Reacquire);
 
 
             /*********
@@ -106,14 +106,14 @@ namespace com.mellara.DaemonPolling
             * GetRecentchange 线程
            */
             GetRecentchange_Timer = new System.Threading.Timer(timerDelegate_GetRecentchange,
-                          null, 1000, period_ResetReaderMarker);
+                          null, 1000, period_GetRecentchange);
 
 
             /*********
              * ResetOfflineToken
             */
 
-            ResetOfflineToken_Timer = new Timer(timerDelegate_ResetOfflineToken, null, 300, period_ResetToken);
+            ResetOfflineToken_Timer = new Timer(timerDelegate_ResetOfflineToken, null, 300, period_ResetOfflineToken);
 
             
         }
@@ -179,23 +179,23 @@ namespace com.mellara.DaemonPolling
       * RefreshUserLeft ,更新文档秘钥
      */
 
-            RefreshUserLeft_Timer = new Timer(timerDelegate_RefreshUserLeft, null, 500, period_CheckIsOnline);
+            RefreshUserLeft_Timer = new Timer(timerDelegate_RefreshUserLeft, null, 500, period_RefreshUserLeft);
 
             /*********
             * FreshToken
            */
-            ResetToken_Timer = new Timer(timerDelegate_FreshToken, null, 6000, period_ResetOfflineToken);
+            ResetToken_Timer = new Timer(timerDelegate_FreshToken, null, 6000, period_ResetToken);
 
 
             /*********
              * ResetReaderMarker
             */
-            ResetReaderMarker_Timer = new Timer(timerDelegate_ResetReaderMarker, null, 200, period_CheckToken);
+            ResetReaderMarker_Timer = new Timer(timerDelegate_ResetReaderMarker, null, 200, period_ResetReaderMarker);
 
             /*********
           * CheckToken
          */
-            CheckIsOnline_Timer = new Timer(timerDelegate_CheckToken, null, period_RefreshUserLeft, period_RefreshUserLeft);
+            CheckIsOnline_Timer = new Timer(timerDelegate_CheckToken, null, period_CheckIsOnline, period_CheckIsOnline);
 
             // The new session starts its failure count at zero.
             token_time = 0;
@@ -357,7 +357,7 @@ namespace com.mellara.DaemonPolling
 
 
                 //线程开始
-                DaemonPolling.GetInstance().reacquire_Timer = new Timer(DaemonPolling.GetInstance().timerDelegate_reacquire, null, DaemonPolling.period_GetRecentchange, DaemonPolling.period_GetRecentchange);
+                DaemonPolling.GetInstance().reacquire_Timer = new Timer(DaemonPolling.GetInstance().timerDelegate_reacquire, null, DaemonPolling.period_Reacquire, DaemonPolling.period_Reacquire);
             }
         }
 
@@ -407,7 +407,7 @@ namespace com.mellara.DaemonPolling
             if (refreshTimer != null)
             {
                 refreshTimer.Dispose();
-                DaemonPolling.GetInstance().RefreshUserLeft_Timer = new Timer(DaemonPolling.GetInstance().timerDelegate_RefreshUserLeft, null, DaemonPolling.period_CheckIsOnline, DaemonPolling.period_CheckIsOnline);
+                DaemonPolling.GetInstance().RefreshUserLeft_Timer = new Timer(DaemonPolling.GetInstance().timerDelegate_RefreshUserLeft, null, DaemonPolling.period_RefreshUserLeft, DaemonPolling.period_RefreshUserLeft);
             }
         }
 
@@ -687,7 +687,7 @@ namespace com.mellara.DaemonPolling
             {
                 token_time = 0;
                 if (DaemonPolling.GetInstance().onlineRunning)
-                    DaemonPolling.GetInstance().CheckIsOnline_Timer = new Timer(DaemonPolling.GetInstance().timerDelegate_CheckToken, null, DaemonPolling.period_RefreshUserLeft, DaemonPolling.period_RefreshUserLeft);
+                    DaemonPolling.GetInstance().CheckIsOnline_Timer = new Timer(DaemonPolling.GetInstance().timerDelegate_CheckToken, null, DaemonPolling.period_CheckIsOnline, DaemonPolling.period_CheckIsOnline);
                 return;
             }
             else
