@@ -371,7 +371,7 @@ namespace com.mellara.DaemonPolling
                 return;
             }
             //取得密钥列表
-            EncryptionInfo cool = new EncryptionInfo();
+            EncryptionInfo encryptionInfo = new EncryptionInfo();
 
             WSClient.WSClient wsclient = new WSClient.WSClient();
             ArrayList alDocumentKeys = wsclient.GetAuthorDocsKey(User.GetInstance().usermarker, User.GetInstance().token);
@@ -381,22 +381,22 @@ namespace com.mellara.DaemonPolling
 
             foreach (EncryptionInfo documentKey in alDocumentKeys)
             {
-                // cool is one object reused for every entry; all six fields are overwritten before
+                // encryptionInfo is one object reused for every entry; all six fields are overwritten before
                 // each use.
-                cool.documentMarker = documentKey.documentMarker;
-                cool.documentType = documentKey.documentType;
-                cool.encryptionKey = documentKey.encryptionKey;
-                cool.encryptionType = documentKey.encryptionType;
-                cool.encryptionVersion = documentKey.encryptionVersion;
-                cool.userMarker = documentKey.userMarker;
+                encryptionInfo.documentMarker = documentKey.documentMarker;
+                encryptionInfo.documentType = documentKey.documentType;
+                encryptionInfo.encryptionKey = documentKey.encryptionKey;
+                encryptionInfo.encryptionType = documentKey.encryptionType;
+                encryptionInfo.encryptionVersion = documentKey.encryptionVersion;
+                encryptionInfo.userMarker = documentKey.userMarker;
 
                 // A key already stored for this user and document is kept. Only pairs with no
                 // stored key ("" from GetOwnerDocumentKey) are inserted, so a changed key from the
                 // server does not replace a stored one.
-                if (storageMonitor.GetOwnerDocumentKey(cool.userMarker, cool.documentMarker) == "")
+                if (storageMonitor.GetOwnerDocumentKey(encryptionInfo.userMarker, encryptionInfo.documentMarker) == "")
                 {
 
-                    int ret = storageMonitor.InsertOwnerDocument(cool.documentMarker, cool.userMarker, cool.encryptionKey, cool.documentType, cool.encryptionType, cool.encryptionVersion);
+                    int ret = storageMonitor.InsertOwnerDocument(encryptionInfo.documentMarker, encryptionInfo.userMarker, encryptionInfo.encryptionKey, encryptionInfo.documentType, encryptionInfo.encryptionType, encryptionInfo.encryptionVersion);
                 }
             }
             storageMonitor.CloseConnection();
