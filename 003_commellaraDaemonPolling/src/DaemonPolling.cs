@@ -629,7 +629,6 @@ namespace com.mellara.DaemonPolling
             foreach (AuthorizationDesc authorizationDesc in alAuthorizationDesc)
             {
                 ReaderAuthorization readerAuthorization = new ReaderAuthorization();
-                AuthorizationDesc authDesc = new AuthorizationDesc();
                 readerAuthorization.DocumentMarker = authorizationDesc.documentMarker;
                 readerAuthorization.EncryptionKey = authorizationDesc.encryptionKey;
                 readerAuthorization.EncryptionVersion = authorizationDesc.encryptionVersion;
