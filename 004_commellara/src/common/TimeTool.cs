@@ -12,9 +12,7 @@ namespace com.mellara.common
 		/// </summary>
 		public static DateTime ConvertIntDateTime(double d)
 		{
-			DateTime MinValue = DateTime.MinValue;
-			MinValue = TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1)).AddSeconds(d / 1000.0);
-			return MinValue;
+			return TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1)).AddSeconds(d / 1000.0);
 		}
 
 		public static long ConvertDateTimeInt(DateTime time)
