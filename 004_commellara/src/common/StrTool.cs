@@ -23,8 +23,8 @@ namespace com.mellara.common
 			char[] array = strEncode.ToCharArray();
 			for (int i = 0; i < array.Length; i++)
 			{
-				short num = (short)array[i];
-				text += num.ToString("X4");
+				short code = (short)array[i];
+				text += code.ToString("X4");
 			}
 			return text;
 		}
@@ -50,23 +50,23 @@ namespace com.mellara.common
 		/// </summary>
 		public static string Findstring(string strWholeString, string strToFind)
 		{
-			int num = strWholeString.IndexOf(strToFind);
-			if (num < 0)
+			int start = strWholeString.IndexOf(strToFind);
+			if (start < 0)
 			{
 				return string.Empty;
 			}
-			num = num + strToFind.Length + 1;
-			int num2 = strWholeString.IndexOf(StringTable.GetString(828) + strToFind, num);
-			if (num2 < 0)
+			start = start + strToFind.Length + 1;
+			int end = strWholeString.IndexOf(StringTable.GetString(828) + strToFind, start);
+			if (end < 0)
 			{
-				num2 = strWholeString.Length;
+				end = strWholeString.Length;
 			}
 			else
 			{
-				num2--;
+				end--;
 			}
-			int num3 = num2 - num;
-			return strWholeString.Substring(num, num3);
+			int length = end - start;
+			return strWholeString.Substring(start, length);
 		}
 
 		public static string FindParameter(string strCommand, string strTag)
@@ -75,15 +75,15 @@ namespace com.mellara.common
 			try
 			{
 				// A missing tag throws inside the try or ends here, so the result stays empty.
-				string value = StringTable.GetString(831) + strTag + StringTable.GetString(834);
-				int num = strCommand.IndexOf(value) + value.Length;
-				if (num < value.Length)
+				string leftTag = StringTable.GetString(831) + strTag + StringTable.GetString(834);
+				int start = strCommand.IndexOf(leftTag) + leftTag.Length;
+				if (start < leftTag.Length)
 				{
 					return result;
 				}
-				string value2 = StringTable.GetString(837) + strTag + StringTable.GetString(834);
-				int num2 = strCommand.IndexOf(value2);
-				result = strCommand.Substring(num, num2 - num);
+				string rightTag = StringTable.GetString(837) + strTag + StringTable.GetString(834);
+				int end = strCommand.IndexOf(rightTag);
+				result = strCommand.Substring(start, end - start);
 			}
 			catch
 			{
