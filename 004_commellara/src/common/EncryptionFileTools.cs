@@ -109,12 +109,12 @@ namespace com.mellara.common
         {
             string folderName = System.IO.Path.GetTempPath();
             strFileName = folderName + System.IO.Path.GetFileName(strFileName);
-            string path = System.IO.Path.GetFileNameWithoutExtension(strFileName);
+            string fileWithoutExtName = System.IO.Path.GetFileNameWithoutExtension(strFileName);
             string ext = System.IO.Path.GetExtension(strFileName);//.wfd
             int i = 0;
             while (System.IO.File.Exists(strFileName))
             {
-                strFileName = folderName + path + string.Format("_{0}", ++i) + ext;
+                strFileName = folderName + fileWithoutExtName + string.Format("_{0}", ++i) + ext;
             }
             return strFileName;
         }
