@@ -16,7 +16,7 @@ namespace com.mellara.common
             FileStream fs = new FileStream(strFilePath, FileMode.Open, FileAccess.Read);
             long len = fs.Length;
             byte[] Bytes = new byte[10];
-            int offset = fs.Read(Bytes, 0, 10);
+            fs.Read(Bytes, 0, 10);
             fs.Close();
             string strDoc = System.Text.Encoding.ASCII.GetString(Bytes);
             if (len > 100 && strDoc == "DOCUMENT: ")
