@@ -34,41 +34,41 @@ namespace com.mellara.common
 		            name = StringTable.GetString(695);
 		            break;
 		    }
-		    RegistryKey currentUser = Registry.CurrentUser;
+		    RegistryKey key = Registry.CurrentUser;
 			try
 			{
-				currentUser = currentUser.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\App Paths\\" + name, false);
-				if (currentUser != null)
+				key = key.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\App Paths\\" + name, false);
+				if (key != null)
 				{
-					result = currentUser.GetValue(string.Empty).ToString();
+					result = key.GetValue(string.Empty).ToString();
 				}
 			}
 			catch
 			{
 			}
 			// The current-user key is closed before the local-machine key is read.
-			if (currentUser != null)
+			if (key != null)
 			{
-				currentUser.Close();
+				key.Close();
 			}
-			currentUser = Registry.LocalMachine;
+			key = Registry.LocalMachine;
 			if (string.IsNullOrEmpty(result))
 			{
 				try
 				{
-					currentUser = currentUser.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\App Paths\\" + name, false);
-					if (currentUser != null)
+					key = key.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\App Paths\\" + name, false);
+					if (key != null)
 					{
-						result = currentUser.GetValue(string.Empty).ToString();
+						result = key.GetValue(string.Empty).ToString();
 					}
 				}
 				catch
 				{
 				}
 			}
-			if (currentUser != null)
+			if (key != null)
 			{
-				currentUser.Close();
+				key.Close();
 			}
 			return result;
 		}
