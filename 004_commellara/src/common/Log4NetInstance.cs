@@ -108,26 +108,26 @@ namespace com.mellara.common{
             app.ActivateOptions();
 
             Hierarchy h = (Hierarchy)LogManager.GetRepository();
-            Logger log = h.GetLogger(name) as Logger;
-            log.Additivity = false;
-            log.AddAppender(app);
+            Logger logger = h.GetLogger(name) as Logger;
+            logger.Additivity = false;
+            logger.AddAppender(app);
 
             switch (level) 
             {            
                 case LogLevel.Debug :
-                    log.Level = Level.Debug;
+                    logger.Level = Level.Debug;
                     break;
                 case LogLevel.Error:
-                    log.Level = Level.Error;
+                    logger.Level = Level.Error;
                     break;
                 case LogLevel.Fatal:
-                    log.Level = Level.Fatal;
+                    logger.Level = Level.Fatal;
                     break;
                 case LogLevel.Info:
-                    log.Level = Level.Info;
+                    logger.Level = Level.Info;
                     break;
                 case LogLevel.Warn:
-                    log.Level = Level.Warn;
+                    logger.Level = Level.Warn;
                     break;
             }
 
