@@ -28,8 +28,7 @@ namespace com.mellara.encryption
             CryptoStream cs = new CryptoStream(ms,alg.CreateEncryptor(), CryptoStreamMode.Write);
             cs.Write(clearData, 0, clearData.Length);
             cs.Close();
-            byte[] encryptedData = ms.ToArray();
-            return encryptedData;
+            return ms.ToArray();
         }
 
         /// <summary>
@@ -90,8 +89,7 @@ namespace com.mellara.encryption
             CryptoStream cs = new CryptoStream(ms, alg.CreateDecryptor(), CryptoStreamMode.Write);
             cs.Write(cipherData, 0, cipherData.Length);
             cs.Close();
-            byte[] decryptedData = ms.ToArray();
-            return decryptedData;
+            return ms.ToArray();
         }
 
         /// <summary>
