@@ -40,26 +40,26 @@ namespace com.mellara.encryption
         public static string Encrypt(string clearText, string Password)
         {
             byte[] clearBytes = Encoding.Unicode.GetBytes(clearText);
-            PasswordDeriveBytes ToGenerate = new PasswordDeriveBytes(Password, new byte[] { 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 });
-            byte[] encryptedData = Encrypt(clearBytes, ToGenerate.GetBytes(32), ToGenerate.GetBytes(16));
+            PasswordDeriveBytes deriveBytes = new PasswordDeriveBytes(Password, new byte[] { 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 });
+            byte[] encryptedData = Encrypt(clearBytes, deriveBytes.GetBytes(32), deriveBytes.GetBytes(16));
             return Convert.ToBase64String(encryptedData);
         }
 
         public static byte[] Encrypt(byte[] clearData, string Password)
         {
 
-            PasswordDeriveBytes ToGenerate = new PasswordDeriveBytes(Password, new byte[] { 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 });
-            return Encrypt(clearData, ToGenerate.GetBytes(32), ToGenerate.GetBytes(16));
+            PasswordDeriveBytes deriveBytes = new PasswordDeriveBytes(Password, new byte[] { 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 });
+            return Encrypt(clearData, deriveBytes.GetBytes(32), deriveBytes.GetBytes(16));
         }
 
         public static void Encrypt(string fileIn, string fileOut, string Password)
         {
             FileStream fsInput = new FileStream(fileIn, FileMode.Open, FileAccess.Read);
             FileStream fsOutput = new FileStream(fileOut, FileMode.Create, FileAccess.Write);
-            PasswordDeriveBytes ToGenerate = new PasswordDeriveBytes(Password, new byte[] { 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 });
+            PasswordDeriveBytes deriveBytes = new PasswordDeriveBytes(Password, new byte[] { 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 });
             Rijndael alg = Rijndael.Create();
-            alg.Key = ToGenerate.GetBytes(32);
-            alg.IV = ToGenerate.GetBytes(16);
+            alg.Key = deriveBytes.GetBytes(32);
+            alg.IV = deriveBytes.GetBytes(16);
             CryptoStream cs = new CryptoStream(fsOutput, alg.CreateEncryptor(), CryptoStreamMode.Write);
             int bufferLen = 4096;
             byte[] buffer = new byte[bufferLen];
@@ -101,24 +101,24 @@ namespace com.mellara.encryption
         public static string Decrypt(string cipherText, string Password)
         {
             byte[] cipherBytes = Convert.FromBase64String(cipherText);
-            PasswordDeriveBytes ToGenerate = new PasswordDeriveBytes(Password, new byte[] { 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 });
-            byte[] decryptedData = Decrypt(cipherBytes, ToGenerate.GetBytes(32), ToGenerate.GetBytes(16));
+            PasswordDeriveBytes deriveBytes = new PasswordDeriveBytes(Password, new byte[] { 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 });
+            byte[] decryptedData = Decrypt(cipherBytes, deriveBytes.GetBytes(32), deriveBytes.GetBytes(16));
             return Encoding.Unicode.GetString(decryptedData);
         }
         public static byte[] Decrypt(byte[] cipherData, string Password)
         {
 
-            PasswordDeriveBytes ToGenerate = new PasswordDeriveBytes(Password, new byte[] { 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 });
-            return Decrypt(cipherData, ToGenerate.GetBytes(32), ToGenerate.GetBytes(16));
+            PasswordDeriveBytes deriveBytes = new PasswordDeriveBytes(Password, new byte[] { 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 });
+            return Decrypt(cipherData, deriveBytes.GetBytes(32), deriveBytes.GetBytes(16));
         }
         public static void Decrypt(string fileIn, string fileOut, string Password)
         {
             FileStream fsInput = new FileStream(fileIn, FileMode.Open, FileAccess.Read);
             FileStream fsOutput = new FileStream(fileOut, FileMode.Create, FileAccess.Write);
-            PasswordDeriveBytes ToGenerate = new PasswordDeriveBytes(Password, new byte[] { 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 });
+            PasswordDeriveBytes deriveBytes = new PasswordDeriveBytes(Password, new byte[] { 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 });
             Rijndael alg = Rijndael.Create();
-            alg.Key = ToGenerate.GetBytes(32);
-            alg.IV = ToGenerate.GetBytes(16);
+            alg.Key = deriveBytes.GetBytes(32);
+            alg.IV = deriveBytes.GetBytes(16);
             CryptoStream cs = new CryptoStream(fsOutput, alg.CreateDecryptor(), CryptoStreamMode.Write);
             int bufferLen = 4096;
             byte[] buffer = new byte[bufferLen];
