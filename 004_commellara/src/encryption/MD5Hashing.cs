@@ -35,7 +35,7 @@ namespace com.mellara.encryption
 				{
 					text = "0" + text;
 				}
-				StringBuilder stringBuilder1 = stringBuilder.Append(text);
+				stringBuilder.Append(text);
 			}
 			return stringBuilder.ToString();
 		}
