@@ -35,7 +35,7 @@ namespace com.mellara.global
 			// Lookups never return null; an empty strFilePath means "not found".
 			if (metadata2.strFilePath.Length == 0)
 			{
-				int index = this.alMetadataList.Add(metadata);
+				this.alMetadataList.Add(metadata);
 				return true;
 			}
 			return false;
@@ -169,7 +169,7 @@ namespace com.mellara.global
 			{
 				return false;
 			}
-			int num = this.DeleteMetadataByFilePath(metadata.strFilePath);
+			this.DeleteMetadataByFilePath(metadata.strFilePath);
 			this.AddMetadata(metadata);
 			return true;
 		}
