@@ -31,9 +31,9 @@ namespace com.mellara.global
 		/// </summary>
 		public bool AddMetadata(Metadata metadata)
 		{
-			Metadata metadata2 = this.GetMetadataByFilePath(metadata.strFilePath);
+			Metadata existing = this.GetMetadataByFilePath(metadata.strFilePath);
 			// Lookups never return null; an empty strFilePath means "not found".
-			if (metadata2.strFilePath.Length == 0)
+			if (existing.strFilePath.Length == 0)
 			{
 				this.alMetadataList.Add(metadata);
 				return true;
@@ -94,7 +94,7 @@ namespace com.mellara.global
 
 		public int DeleteMetadataByDocumentMarker(string strDocumentMarker)
 		{
-			int num = 0;
+			int count = 0;
 			for (int i = 0; i < this.alMetadataList.Count; i++)
 			{
 				Metadata metadata = (Metadata)this.alMetadataList[i];
@@ -104,10 +104,10 @@ namespace com.mellara.global
 					// Steps back after RemoveAt so the element shifted into slot i is still
 					// checked; all matches are removed and counted.
 					i--;
-					num++;
+					count++;
 				}
 			}
-			return num;
+			return count;
 		}
 
 		public int DeleteMetadataByIndex(int iIndex)
@@ -122,7 +122,7 @@ namespace com.mellara.global
 
 		public int DeleteMetadataByFilePath(string strFilePath)
 		{
-			int num = 0;
+			int count = 0;
 			for (int i = 0; i < this.alMetadataList.Count; i++)
 			{
 				Metadata metadata = (Metadata)this.alMetadataList[i];
@@ -130,15 +130,15 @@ namespace com.mellara.global
 				{
 					this.alMetadataList.RemoveAt(i);
 					i--;
-					num++;
+					count++;
 				}
 			}
-			return num;
+			return count;
 		}
 
 		public int DeleteMetadataByTempFilePath(string strTempFilePath)
 		{
-			int num = 0;
+			int count = 0;
 			for (int i = 0; i < this.alMetadataList.Count; i++)
 			{
 				Metadata metadata = (Metadata)this.alMetadataList[i];
@@ -146,10 +146,10 @@ namespace com.mellara.global
 				{
 					this.alMetadataList.RemoveAt(i);
 					i--;
-					num++;
+					count++;
 				}
 			}
-			return num;
+			return count;
 		}
 
 		public bool CleanMetadataList()
