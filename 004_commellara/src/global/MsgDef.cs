@@ -57,7 +57,7 @@ namespace com.mellara.global
                     dataHandle.lpData = strLoginResult;
                     // One extra byte so the receiver's count covers the terminating null.
                     dataHandle.cbData = length + 1;
-                    int num = MsgDef.SendMessage(iWindow, MsgDef.CUSTOM_MESSAGE_LOGIN, 0, ref dataHandle);
+                    MsgDef.SendMessage(iWindow, MsgDef.CUSTOM_MESSAGE_LOGIN, 0, ref dataHandle);
 					// Returns 1 once the message has been sent, whatever the receiver answers; any
 					// exception returns 0.
 					return 1;
@@ -82,7 +82,7 @@ namespace com.mellara.global
 				dataHandle.dwData = (System.IntPtr)100;
 				dataHandle.lpData = strParameter;
 				dataHandle.cbData = length + 1;
-				int iResult = MsgDef.SendMessage(iWindow, MsgDef.CUSTOM_MESSAGE_COMMAND, 0, ref dataHandle);
+				MsgDef.SendMessage(iWindow, MsgDef.CUSTOM_MESSAGE_COMMAND, 0, ref dataHandle);
 				return 1;
 			}
 		    catch(Exception)
