@@ -120,13 +120,12 @@ namespace com.mellara.common
 			{
 				return Encoding.Default;
 			}
-			byte b = bytes[0];
             const Int32 Utf8BomFirst = 0xEF;
 		    const Int32 Utf8BomSecond = 0xBB;
 		    const Int32 Utf8BomThird = 0xBF;
             const Int32 BomByteFE = 0xFE;
             const Int32 BomByteFF = 0xFF;
-		    if (b >= Utf8BomFirst && bytes.Length >= 3 && bytes[0] == Utf8BomFirst && bytes[1] == Utf8BomSecond && bytes[2] == Utf8BomThird)
+		    if (bytes[0] >= Utf8BomFirst && bytes.Length >= 3 && bytes[0] == Utf8BomFirst && bytes[1] == Utf8BomSecond && bytes[2] == Utf8BomThird)
 			{
 				return Encoding.UTF8;
 			}
