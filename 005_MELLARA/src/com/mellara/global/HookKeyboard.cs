@@ -208,7 +208,7 @@ namespace com.mellara.@global
 
                 Process curProcess = Process.GetCurrentProcess();
                 ProcessModule curModule = curProcess.MainModule;
-                hKeyboardHook = SetWindowsHookEx(13, this.KeyboardHookProcedure, GetModuleHandle(curModule.ModuleName), 0);
+                hKeyboardHook = SetWindowsHookEx(WH_KEYBOARD_LL, this.KeyboardHookProcedure, GetModuleHandle(curModule.ModuleName), 0);
                 if (hKeyboardHook == 0)
                 {
                     Stop();
