@@ -36,7 +36,7 @@ namespace MELLARA
         {
             // 27 is the Escape key code; the logo, the button and the control each check it, so
             // Escape cancels wherever focus is.
-            if (e.KeyValue == 27)
+            if (e.KeyValue == (int)Keys.Escape)
             {
                 CancelLogin();
             }
@@ -44,7 +44,7 @@ namespace MELLARA
 
         private void UserControlProcessingLogin_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 27)
+            if (e.KeyChar == (char)Keys.Escape)
             {
                 CancelLogin();
             }
@@ -52,7 +52,7 @@ namespace MELLARA
 
         private void ButtonCancel_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 27)
+            if (e.KeyChar == (char)Keys.Escape)
             {
                 CancelLogin();
             }
