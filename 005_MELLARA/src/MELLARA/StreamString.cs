@@ -58,7 +58,7 @@ namespace MELLARA
       int len = outBuffer.Length;
       if (len > UInt16.MaxValue - 1)
       {
-        len = (int)UInt16.MaxValue - 1;
+        len = UInt16.MaxValue - 1;
       }
       ioStream.WriteByte((byte)(len / 256));
       ioStream.WriteByte((byte)(len & 255));

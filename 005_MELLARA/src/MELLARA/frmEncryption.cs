@@ -306,7 +306,7 @@ namespace MELLARA
 			try
 			{
 				com.mellara.adaptor.InternalServiceClient myInternalService = new com.mellara.adaptor.InternalServiceClient();
-                ArrayList aryTemplate = (ArrayList)myInternalService.GetDocTemplate(strFileExtension);
+                ArrayList aryTemplate = myInternalService.GetDocTemplate(strFileExtension);
                 // A reply with no templates ends the dialog and clears both paths. Any exception
                 // from the service is swallowed by the catch below, so an unreachable service does
                 // not block encryption at this step.
@@ -326,7 +326,7 @@ namespace MELLARA
                 // all read, and it stores the static marker later sent by SyncEncryptDocument. An
                 // empty result means the server gave no key or the request threw, and the dialog
                 // stops here.
-                string strContext = (string)GenerateEncryptionInfo();
+                string strContext = GenerateEncryptionInfo();
                 if (strContext == "")
                 {
                     frmNoticeEncryption.SetInformation(common.ui.MessageType.stick, "无法获取文件密级，请重新配置Catalog文件，再重试！");
