@@ -15,8 +15,7 @@ namespace MELLARA
 
         private void RunLogin(object state)
         {
-            ParameterLoginObj par = new ParameterLoginObj();
-            par = (ParameterLoginObj)state;
+            ParameterLoginObj par = (ParameterLoginObj)state;
             com.mellara.adaptor.InternalServiceClient adaptor = new com.mellara.adaptor.InternalServiceClient();
             try
             {
