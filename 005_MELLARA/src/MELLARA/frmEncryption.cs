@@ -22,7 +22,7 @@ namespace MELLARA
 		private System.Windows.Forms.TextBox txtEncryptFilename;
 		private System.Windows.Forms.Button buttonStart;
 		private System.Windows.Forms.Button buttonBrowse;
-		private System.Windows.Forms.Button Organization;
+		private System.Windows.Forms.Button buttonTransfer;
 		/// <summary>
 		/// Required designer variable.
 		/// </summary>
@@ -89,7 +89,7 @@ namespace MELLARA
 			this.txtEncryptFilename = new System.Windows.Forms.TextBox();
 			this.buttonStart = new System.Windows.Forms.Button();
 			this.buttonBrowse = new System.Windows.Forms.Button();
-			this.Organization = new System.Windows.Forms.Button();
+			this.buttonTransfer = new System.Windows.Forms.Button();
 			this.SuspendLayout();
 			// 
 			// buttonCancel
@@ -140,15 +140,15 @@ namespace MELLARA
 			this.buttonBrowse.UseVisualStyleBackColor = true;
 			this.buttonBrowse.Click += new System.EventHandler(this.buttonBrowse_Click);
 			// 
-			// Organization
+			// buttonTransfer
 			// 
-			this.Organization.Location = new System.Drawing.Point(293, 77);
-			this.Organization.Name = "Organization";
-			this.Organization.Size = new System.Drawing.Size(75, 44);
-			this.Organization.TabIndex = 0;
-			this.Organization.Text = "转移";
-			this.Organization.UseVisualStyleBackColor = true;
-			this.Organization.Click += new System.EventHandler(this.Organization_Click);
+			this.buttonTransfer.Location = new System.Drawing.Point(293, 77);
+			this.buttonTransfer.Name = "buttonTransfer";
+			this.buttonTransfer.Size = new System.Drawing.Size(75, 44);
+			this.buttonTransfer.TabIndex = 0;
+			this.buttonTransfer.Text = "转移";
+			this.buttonTransfer.UseVisualStyleBackColor = true;
+			this.buttonTransfer.Click += new System.EventHandler(this.buttonTransfer_Click);
 			// 
 			// frmEncryption
 			// 
@@ -158,7 +158,7 @@ namespace MELLARA
 			this.Controls.Add(this.txtEncryptFilename);
 			this.Controls.Add(this.txtOriginalFilename);
 			this.Controls.Add(this.buttonBrowse);
-			this.Controls.Add(this.Organization);
+			this.Controls.Add(this.buttonTransfer);
 			this.Controls.Add(this.buttonStart);
 			this.Controls.Add(this.buttonCancel);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
@@ -212,7 +212,7 @@ namespace MELLARA
 				ExecuteInputEncryptionInfo(dlg.FileName);
 		}
 
-		private void Organization_Click(object sender, System.EventArgs e)
+		private void buttonTransfer_Click(object sender, System.EventArgs e)
 		{
 			System.Windows.Forms.FolderBrowserDialog dlg=new  System.Windows.Forms.FolderBrowserDialog();
             // The dialog starts in the folder of the current target file, if one is set.
