@@ -340,7 +340,7 @@ namespace MELLARA
                 string FileExtension=System.IO.Path.GetExtension(strOriginalFilename);
                 // This starts as true, so an extension outside the three Office groups skips the
                 // Office step and goes straight to raw AES encryption of the original file.
-                bool bIsWORD2010 = true;
+                bool bOfficeStepOk = true;
                 if ((FileExtension == ".doc") || (FileExtension == ".docx") || (FileExtension == ".docm") || (FileExtension == ".dotm") || (FileExtension == ".dotx"))
                 {
                      // Word protection needs an installed major version of 12 or higher. Lower
@@ -354,10 +354,10 @@ namespace MELLARA
                             // the AES step reads that temporary file instead of the user's
                             // original.
                             strOriginalFilename = strTempEncryFileName;
-                            bIsWORD2010 = true;
+                            bOfficeStepOk = true;
                         }
                         else
-                            bIsWORD2010 = false;
+                            bOfficeStepOk = false;
                     }
                     else
                     {
@@ -376,10 +376,10 @@ namespace MELLARA
                             if (strTempEncryFileName != string.Empty)
                             {
                                 strOriginalFilename = strTempEncryFileName;
-                                bIsWORD2010 = true;
+                                bOfficeStepOk = true;
                             }
                             else
-                                bIsWORD2010 = false;
+                                bOfficeStepOk = false;
                         }
                     else
                     {
@@ -399,10 +399,10 @@ namespace MELLARA
                         if (strTempEncryFileName != string.Empty)
                         {
                             strOriginalFilename = strTempEncryFileName;
-                            bIsWORD2010 = true;
+                            bOfficeStepOk = true;
                         }
                         else
-                            bIsWORD2010 = false;
+                            bOfficeStepOk = false;
                     }
                     else
                     {
@@ -412,7 +412,7 @@ namespace MELLARA
                 }
                 // This is false only when an Office helper returned an empty name for a matched
                 // extension.
-                if (!bIsWORD2010)
+                if (!bOfficeStepOk)
                 {
                     frmNoticeEncryption = new common.ui.InfoAlert();
                     frmNoticeEncryption.SetInformation(common.ui.MessageType.stick, "该文档可能已被加密，解密后再加密！");
