@@ -512,7 +512,7 @@ namespace MELLARA
             myDocumentEncryptionMsg.docComment = "";
             myDocumentEncryptionMsg.docKeywords      ="";//2010/01/08 增加入参
             string strDocMarker=string.Empty;
-            string strI=string.Empty;//加密类型
+            string strEncryptionType=string.Empty;//加密类型
             string strEncryKey=string.Empty;//密钥
             string strResult=string.Empty;
             string strType=string.Empty;
@@ -526,7 +526,7 @@ namespace MELLARA
                 strDocMarker = encryInfo.DocumentMarker;
                 strType = encryInfo.DocumentType;
                 strEncryKey = encryInfo.EncryptionKey;
-                strI = encryInfo.EncryptionType;
+                strEncryptionType = encryInfo.EncryptionType;
                 strVersion =encryInfo.EncryptionVersion;
                 strEncryptionMarker=encryInfo.EncryptionMarker;
                 string str_UserMarker=encryInfo.UserMarker;
