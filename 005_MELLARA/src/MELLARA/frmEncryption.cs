@@ -22,7 +22,7 @@ namespace MELLARA
 		private System.Windows.Forms.TextBox txtEncryptFilename;
 		private System.Windows.Forms.Button buttonStart;
 		private System.Windows.Forms.Button buttonBrowse;
-		private System.Windows.Forms.Button Organization;
+		private System.Windows.Forms.Button buttonTransfer;
 		/// <summary>
 		/// Required designer variable.
 		/// </summary>
@@ -89,7 +89,7 @@ namespace MELLARA
 			this.txtEncryptFilename = new System.Windows.Forms.TextBox();
 			this.buttonStart = new System.Windows.Forms.Button();
 			this.buttonBrowse = new System.Windows.Forms.Button();
-			this.Organization = new System.Windows.Forms.Button();
+			this.buttonTransfer = new System.Windows.Forms.Button();
 			this.SuspendLayout();
 			// 
 			// buttonCancel
@@ -140,15 +140,15 @@ namespace MELLARA
 			this.buttonBrowse.UseVisualStyleBackColor = true;
 			this.buttonBrowse.Click += new System.EventHandler(this.buttonBrowse_Click);
 			// 
-			// Organization
+			// buttonTransfer
 			// 
-			this.Organization.Location = new System.Drawing.Point(293, 77);
-			this.Organization.Name = "Organization";
-			this.Organization.Size = new System.Drawing.Size(75, 44);
-			this.Organization.TabIndex = 0;
-			this.Organization.Text = "转移";
-			this.Organization.UseVisualStyleBackColor = true;
-			this.Organization.Click += new System.EventHandler(this.Organization_Click);
+			this.buttonTransfer.Location = new System.Drawing.Point(293, 77);
+			this.buttonTransfer.Name = "buttonTransfer";
+			this.buttonTransfer.Size = new System.Drawing.Size(75, 44);
+			this.buttonTransfer.TabIndex = 0;
+			this.buttonTransfer.Text = "转移";
+			this.buttonTransfer.UseVisualStyleBackColor = true;
+			this.buttonTransfer.Click += new System.EventHandler(this.buttonTransfer_Click);
 			// 
 			// frmEncryption
 			// 
@@ -158,7 +158,7 @@ namespace MELLARA
 			this.Controls.Add(this.txtEncryptFilename);
 			this.Controls.Add(this.txtOriginalFilename);
 			this.Controls.Add(this.buttonBrowse);
-			this.Controls.Add(this.Organization);
+			this.Controls.Add(this.buttonTransfer);
 			this.Controls.Add(this.buttonStart);
 			this.Controls.Add(this.buttonCancel);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
@@ -212,7 +212,7 @@ namespace MELLARA
 				ExecuteInputEncryptionInfo(dlg.FileName);
 		}
 
-		private void Organization_Click(object sender, System.EventArgs e)
+		private void buttonTransfer_Click(object sender, System.EventArgs e)
 		{
 			System.Windows.Forms.FolderBrowserDialog dlg=new  System.Windows.Forms.FolderBrowserDialog();
             // The dialog starts in the folder of the current target file, if one is set.
@@ -306,7 +306,7 @@ namespace MELLARA
 			try
 			{
 				com.mellara.adaptor.InternalServiceClient myInternalService = new com.mellara.adaptor.InternalServiceClient();
-                ArrayList aryTemplate = (ArrayList)myInternalService.GetDocTemplate(strFileExtension);
+                ArrayList aryTemplate = myInternalService.GetDocTemplate(strFileExtension);
                 // A reply with no templates ends the dialog and clears both paths. Any exception
                 // from the service is swallowed by the catch below, so an unreachable service does
                 // not block encryption at this step.
@@ -326,7 +326,7 @@ namespace MELLARA
                 // all read, and it stores the static marker later sent by SyncEncryptDocument. An
                 // empty result means the server gave no key or the request threw, and the dialog
                 // stops here.
-                string strContext = (string)GenerateEncryptionInfo();
+                string strContext = GenerateEncryptionInfo();
                 if (strContext == "")
                 {
                     frmNoticeEncryption.SetInformation(common.ui.MessageType.stick, "无法获取文件密级，请重新配置Catalog文件，再重试！");
@@ -340,7 +340,7 @@ namespace MELLARA
                 string FileExtension=System.IO.Path.GetExtension(strOriginalFilename);
                 // This starts as true, so an extension outside the three Office groups skips the
                 // Office step and goes straight to raw AES encryption of the original file.
-                bool bIsWORD2010 = true;
+                bool bOfficeStepOk = true;
                 if ((FileExtension == ".doc") || (FileExtension == ".docx") || (FileExtension == ".docm") || (FileExtension == ".dotm") || (FileExtension == ".dotx"))
                 {
                      // Word protection needs an installed major version of 12 or higher. Lower
@@ -354,10 +354,10 @@ namespace MELLARA
                             // the AES step reads that temporary file instead of the user's
                             // original.
                             strOriginalFilename = strTempEncryFileName;
-                            bIsWORD2010 = true;
+                            bOfficeStepOk = true;
                         }
                         else
-                            bIsWORD2010 = false;
+                            bOfficeStepOk = false;
                     }
                     else
                     {
@@ -376,10 +376,10 @@ namespace MELLARA
                             if (strTempEncryFileName != string.Empty)
                             {
                                 strOriginalFilename = strTempEncryFileName;
-                                bIsWORD2010 = true;
+                                bOfficeStepOk = true;
                             }
                             else
-                                bIsWORD2010 = false;
+                                bOfficeStepOk = false;
                         }
                     else
                     {
@@ -399,10 +399,10 @@ namespace MELLARA
                         if (strTempEncryFileName != string.Empty)
                         {
                             strOriginalFilename = strTempEncryFileName;
-                            bIsWORD2010 = true;
+                            bOfficeStepOk = true;
                         }
                         else
-                            bIsWORD2010 = false;
+                            bOfficeStepOk = false;
                     }
                     else
                     {
@@ -412,7 +412,7 @@ namespace MELLARA
                 }
                 // This is false only when an Office helper returned an empty name for a matched
                 // extension.
-                if (!bIsWORD2010)
+                if (!bOfficeStepOk)
                 {
                     frmNoticeEncryption = new common.ui.InfoAlert();
                     frmNoticeEncryption.SetInformation(common.ui.MessageType.stick, "该文档可能已被加密，解密后再加密！");
@@ -512,7 +512,7 @@ namespace MELLARA
             myDocumentEncryptionMsg.docComment = "";
             myDocumentEncryptionMsg.docKeywords      ="";//2010/01/08 增加入参
             string strDocMarker=string.Empty;
-            string strI=string.Empty;//加密类型
+            string strEncryptionType=string.Empty;//加密类型
             string strEncryKey=string.Empty;//密钥
             string strResult=string.Empty;
             string strType=string.Empty;
@@ -526,7 +526,7 @@ namespace MELLARA
                 strDocMarker = encryInfo.DocumentMarker;
                 strType = encryInfo.DocumentType;
                 strEncryKey = encryInfo.EncryptionKey;
-                strI = encryInfo.EncryptionType;
+                strEncryptionType = encryInfo.EncryptionType;
                 strVersion =encryInfo.EncryptionVersion;
                 strEncryptionMarker=encryInfo.EncryptionMarker;
                 string str_UserMarker=encryInfo.UserMarker;
