@@ -231,8 +231,8 @@ namespace GardeRa {
         private bool initDocumentInfo()
         {
             //Get meatadata from ActiceDocument
-            WSOfficeClient yi = new WSOfficeClient();
-            metadata = yi.GetDocumentInfoByFilePath(FilePath, RsaPrivateKey);
+            WSOfficeClient client = new WSOfficeClient();
+            metadata = client.GetDocumentInfoByFilePath(FilePath, RsaPrivateKey);
             if (metadata.IsProtected)
             {
                 uiProperty.SetMetadataUI(metadata);
