@@ -75,15 +75,15 @@ namespace GardeRa {
 
         private void updateTaskPaneExcel() {
             if (metadata.IsProtected) {
-                int indexWantToRemove = -1;
+                int paneIndex = -1;
                 for (int i = 0; i < Globals.ThisAddIn.CustomTaskPanes.Count; i++) {
                     if (Globals.ThisAddIn.CustomTaskPanes[i].Title == "MELLARA Data") {
-                        indexWantToRemove = i;
+                        paneIndex = i;
                         break;
                     }
                 }
-                if (indexWantToRemove >= 0) {
-                    OsfwCTPAddInPane = Globals.ThisAddIn.CustomTaskPanes[indexWantToRemove];
+                if (paneIndex >= 0) {
+                    OsfwCTPAddInPane = Globals.ThisAddIn.CustomTaskPanes[paneIndex];
                 } else {
                     OsfwCTPAddInPane = Globals.ThisAddIn.CustomTaskPanes.Add(this.uiProperty, "MELLARA Data");
                 }
