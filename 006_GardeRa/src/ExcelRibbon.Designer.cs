@@ -20,7 +20,7 @@ namespace GardeRa {
         private Microsoft.Office.Tools.CustomTaskPane OsfwCTPAddInPane;
         public OfficeMetadata metadata = new OfficeMetadata();
         private UIProperty uiProperty = new UIProperty();
-        private long alerTTime;
+        private long lastAlertTime;
         private string FilePath = string.Empty;
 
         private System.ComponentModel.IContainer components;
@@ -95,8 +95,8 @@ namespace GardeRa {
             if (metadata.IsProtected) {
                 Workbook wb = Globals.ThisAddIn.Application.ActiveWorkbook;
                 if (wb != null && !wb.Saved) {
-                    if (TimeTool.CurrentTimeStamp() - alerTTime > 10000) { //10 s
-                        alerTTime = TimeTool.CurrentTimeStamp();
+                    if (TimeTool.CurrentTimeStamp() - lastAlertTime > 10000) { //10 s
+                        lastAlertTime = TimeTool.CurrentTimeStamp();
                         common.ui.InfoAlert al = new common.ui.InfoAlert();
                         al.SetInformation("BẢO VỆ TÀI LIỆU", "Vui lòng cho phép văn bản được hiển thị nội dung trước khi thực hiện lưu.");
                         al.Show(true);
