@@ -115,7 +115,7 @@ namespace TelviLix
             this.AuthorizationButton.Label = "权限管理";
             this.AuthorizationButton.Name = "btnSecurityType";
             this.AuthorizationButton.ShowImage = true;
-            this.AuthorizationButton.Click += new System.EventHandler<Microsoft.Office.Tools.Ribbon.RibbonControlEventArgs>(this.btnSecurityManager_Click);
+            this.AuthorizationButton.Click += new System.EventHandler<Microsoft.Office.Tools.Ribbon.RibbonControlEventArgs>(this.AuthorizationButton_Click);
             // 
             // ReportMenuGroup
             // 
@@ -139,7 +139,7 @@ namespace TelviLix
             this.MostFavoriteButton.Label = "权限管理";
             this.MostFavoriteButton.Name = "btnProtect";
             this.MostFavoriteButton.ShowImage = true;
-            this.MostFavoriteButton.Click += new System.EventHandler<Microsoft.Office.Tools.Ribbon.RibbonControlEventArgs>(this.btnSecurityLock_Click);
+            this.MostFavoriteButton.Click += new System.EventHandler<Microsoft.Office.Tools.Ribbon.RibbonControlEventArgs>(this.MostFavoriteButton_Click);
             // 
             // AuthorizationMenuButton
             // 
@@ -147,7 +147,7 @@ namespace TelviLix
             this.AuthorizationMenuButton.Label = "检查完整性";
             this.AuthorizationMenuButton.Name = "btnSecurityManager";
             this.AuthorizationMenuButton.ShowImage = true;
-            this.AuthorizationMenuButton.Click += new System.EventHandler<Microsoft.Office.Tools.Ribbon.RibbonControlEventArgs>(this.btnProtect_Click);
+            this.AuthorizationMenuButton.Click += new System.EventHandler<Microsoft.Office.Tools.Ribbon.RibbonControlEventArgs>(this.AuthorizationMenuButton_Click);
             // 
             // DocumentMenuButton
             // 
@@ -155,7 +155,7 @@ namespace TelviLix
             this.DocumentMenuButton.Label = "查看操作记录";
             this.DocumentMenuButton.Name = "btnSecurityLock";
             this.DocumentMenuButton.ShowImage = true;
-            this.DocumentMenuButton.Click += new System.EventHandler<Microsoft.Office.Tools.Ribbon.RibbonControlEventArgs>(this.mnuMainMenu_Click);
+            this.DocumentMenuButton.Click += new System.EventHandler<Microsoft.Office.Tools.Ribbon.RibbonControlEventArgs>(this.DocumentMenuButton_Click);
             // 
             // InviteContactGroup
             // 
@@ -171,7 +171,7 @@ namespace TelviLix
             this.InviteButton.Label = "联系我们";
             this.InviteButton.Name = "btnContact";
             this.InviteButton.ShowImage = true;
-            this.InviteButton.Click += new System.EventHandler<Microsoft.Office.Tools.Ribbon.RibbonControlEventArgs>(this.mnuProtect_Click);
+            this.InviteButton.Click += new System.EventHandler<Microsoft.Office.Tools.Ribbon.RibbonControlEventArgs>(this.InviteButton_Click);
             // 
             // ContactButton
             // 

@@ -83,27 +83,27 @@ namespace TelviLix
             com.mellara.common.ui.ExternalURI.OpenReportDocument();
         }
 
-        private void btnSecurityManager_Click(object sender, RibbonControlEventArgs e)
+        private void AuthorizationButton_Click(object sender, RibbonControlEventArgs e)
         {
             com.mellara.common.ui.ExternalURI.OpenReportAuthorization();
         }
 
-        private void btnSecurityLock_Click(object sender, RibbonControlEventArgs e)
+        private void MostFavoriteButton_Click(object sender, RibbonControlEventArgs e)
         {
             com.mellara.common.ui.ExternalURI.OpenReportMostFavorite();
         }
 
-        private void btnProtect_Click(object sender, RibbonControlEventArgs e)
+        private void AuthorizationMenuButton_Click(object sender, RibbonControlEventArgs e)
         {
             com.mellara.common.ui.ExternalURI.OpenReportAuthorization();
         }
 
-        private void mnuMainMenu_Click(object sender, RibbonControlEventArgs e)
+        private void DocumentMenuButton_Click(object sender, RibbonControlEventArgs e)
         {
             com.mellara.common.ui.ExternalURI.OpenReportDocument();
         }
 
-        private void mnuProtect_Click(object sender, RibbonControlEventArgs e)
+        private void InviteButton_Click(object sender, RibbonControlEventArgs e)
         {
             com.mellara.common.ui.ExternalURI.OpenFunctionInvite();
         }
