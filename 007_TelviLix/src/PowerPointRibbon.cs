@@ -75,7 +75,7 @@ namespace TelviLix
             // must already end where the command starts.
             string appexePath = RegistryTool.ReadKey(PowerPointAddIn.Properties.Resources.AppPathReg);
             string exepath = appexePath + PowerPointAddIn.Properties.Resources.DownloadCommand;
-            Process p = System.Diagnostics.Process.Start(exepath);
+            System.Diagnostics.Process.Start(exepath);
         }
 
         private void btnUpload_Click(object sender, RibbonControlEventArgs e)
