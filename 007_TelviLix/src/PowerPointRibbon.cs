@@ -32,11 +32,11 @@ namespace TelviLix
 
         private void PowerPointRibbon_Load(object sender, RibbonUIEventArgs e)
         {
-            // Starts in the offline layout. CheckLoginandSetRibbonStatus must run before
+            // Starts in the offline layout. LoadActivePresentationMetadata must run before
             // CheckCurrentWindowProtected because it fills currentdoc.
             IsOnline = false;
             setDownloadandUploadStatus();
-            this.CheckLoginandSetRibbonStatus(); 
+            this.LoadActivePresentationMetadata(); 
             this.CheckDocumentAndExecute();
             this.CheckCurrentWindowProtected();
         }
@@ -130,7 +130,7 @@ namespace TelviLix
             hWnd = PowerPointRibbon.FindWindow(null, "文档保护及完整性审查系统(MELLARA)");
             if (hWnd != IntPtr.Zero)
             {
-                this.CheckLoginandSetRibbonStatus();
+                this.LoadActivePresentationMetadata();
                 this.CheckSaveStatus();
             }
             // This runs on every tick, even without the client window, so IsOnline drops to false
@@ -153,7 +153,7 @@ namespace TelviLix
                 {
                     IsOnline = false;
                 }
-                // currentdoc is only set by CheckLoginandSetRibbonStatus, so the lookup uses the
+                // currentdoc is only set by LoadActivePresentationMetadata, so the lookup uses the
                 // path from the last time it ran. At load that method runs first.
                 metadata = client.GetDocumentInfoByWindowsTitle(this.currentdoc);
                 if (metadata.IsProtected)
@@ -180,7 +180,7 @@ namespace TelviLix
                         // a non-empty one leaves both unchanged.
                         if (metadata.DocumentMarker.Length == 0)
                         {
-                            this.CheckLoginandSetRibbonStatus();
+                            this.LoadActivePresentationMetadata();
                             if (mellaraTaskPane != null)
                                 mellaraTaskPane.Visible = true;
                         }
@@ -250,7 +250,7 @@ namespace TelviLix
         /// <summary>
         /// 当前文档是受保护文档时，展开右侧侧边栏
         /// </summary>
-        private bool CheckLoginandSetRibbonStatus()
+        private bool LoadActivePresentationMetadata()
         {
             // With no presentation, or when the lookup throws, the metadata of the last document is
             // dropped and false is returned.
