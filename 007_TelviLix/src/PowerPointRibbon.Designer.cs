@@ -8,7 +8,7 @@ namespace TelviLix
     partial class PowerPointRibbon : Microsoft.Office.Tools.Ribbon.OfficeRibbon
     {
         private string currentdoc = string.Empty;
-        private long lasttime;
+        private long lastAlertTime;
         /// <summary>
         /// Required designer variable.
         /// </summary>

@@ -237,10 +237,10 @@ namespace TelviLix
             {
                 // Warns at most once per ten seconds of TimeTool time. With the 5000 ms timer,
                 // alerts land at 0, 15000, 30000 because a gap of exactly 10000 is not greater.
-                // lasttime starts at 0, so the first unsaved tick alerts at once.
-                if (TimeTool.CurrentTimeStamp() - lasttime > 10 * 1000)
+                // lastAlertTime starts at 0, so the first unsaved tick alerts at once.
+                if (TimeTool.CurrentTimeStamp() - lastAlertTime > 10 * 1000)
                 {
-                    lasttime = TimeTool.CurrentTimeStamp();
+                    lastAlertTime = TimeTool.CurrentTimeStamp();
                     InfoAlert info = new InfoAlert();
                     info.SetInformation(StringResources.GetString(195), Properties.Resources.SaveWarning);
                     info.Show(true);
