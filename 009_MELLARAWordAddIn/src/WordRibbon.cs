@@ -16,7 +16,7 @@ namespace MELLARAWordAddIn
         /// <summary>
         /// Time of the last alert in CurrentTimeStamp units. It is 0 until the first alert.
         /// </summary>
-        private long intervalTime;
+        private long lastAlertTime;
         /// <summary>
         /// Full name of the document whose metadata was fetched last.
         /// </summary>
@@ -270,11 +270,11 @@ namespace MELLARAWordAddIn
                 if (!saved)
                 {
                     // The alert shows at most once per 10000 units of CurrentTimeStamp. Because
-                    // intervalTime starts at 0, the first unsaved change alerts at once, while the
+                    // lastAlertTime starts at 0, the first unsaved change alerts at once, while the
                     // undo below still runs on every tick.
-                    if (com.mellara.common.TimeTool.CurrentTimeStamp() - intervalTime > 10000)
+                    if (com.mellara.common.TimeTool.CurrentTimeStamp() - lastAlertTime > 10000)
                     {
-                        intervalTime = com.mellara.common.TimeTool.CurrentTimeStamp();
+                        lastAlertTime = com.mellara.common.TimeTool.CurrentTimeStamp();
                         FormInfo.SetInformation("Thông báo", "Tài liệu có nội dung bị Suy diễn. Vui lòng điều chỉnh lại tài liệu");
                         FormInfo.Show(true);
                     }
