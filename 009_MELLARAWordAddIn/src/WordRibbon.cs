@@ -155,8 +155,8 @@ namespace MELLARAWordAddIn
                 var doc = Globals.ThisAddIn.Application.Documents.Count > 0 ? Globals.ThisAddIn.Application.ActiveDocument : null;
                 // A new document that has never been saved has no file at its FullName, so Exists
                 // is false and the pane is hidden.
-                System.IO.FileInfo infoActToc = doc != null ? new System.IO.FileInfo(doc.FullName) : null;
-                if (infoActToc != null && infoActToc.Exists)
+                System.IO.FileInfo docFile = doc != null ? new System.IO.FileInfo(doc.FullName) : null;
+                if (docFile != null && docFile.Exists)
                 {
                     // Metadata is fetched while DocumentMarker is empty or another document has
                     // become active; the marker is cleared again only on the reset below.
