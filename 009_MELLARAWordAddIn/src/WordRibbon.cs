@@ -165,7 +165,7 @@ namespace MELLARAWordAddIn
                         filePath = doc.FullName;
                         metadata = client.GetDocumentInfoByFilePath(doc.FullName, UCs.Constants.DOCUMENT_FILEPATH_TYPE_FILE_FULLPATH);
 
-                        bool process = ProcessGetMetadata(doc.FullName);
+                        ProcessGetMetadata(doc.FullName);
                         if (this.taskPane != null && metadata.IsProtected)
                         {
                             this.taskPane.Visible = true;
@@ -281,7 +281,7 @@ namespace MELLARAWordAddIn
                     // Boxed as object because Undo takes a ref parameter. At most 200 actions are
                     // reverted per tick, so a longer unsaved history takes further ticks to clear.
                     object times = 200;
-                    bool undo = doc.Undo(ref times);
+                    doc.Undo(ref times);
                 }
             }
         }
