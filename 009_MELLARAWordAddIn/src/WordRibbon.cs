@@ -125,7 +125,7 @@ namespace MELLARAWordAddIn
 
             // The constant is passed as the window title, and the class name is null so any window
             // class matches. The state check runs only while that window exists.
-            handle = FindWindow(null, UCs.Constants.MAESTRO_CLASS_NAME);
+            handle = FindWindow(null, UCs.Constants.MAESTRO_WINDOW_TITLE);
             if (handle != IntPtr.Zero)
             {
                 ProcessCheckDocumentState();
@@ -134,7 +134,7 @@ namespace MELLARAWordAddIn
 
         private void ProcessCheckAuthenticationIgnoreTime()
         {
-            handle = FindWindow(null, UCs.Constants.MAESTRO_CLASS_NAME);
+            handle = FindWindow(null, UCs.Constants.MAESTRO_WINDOW_TITLE);
 
             if (handle != IntPtr.Zero)
             {

@@ -10,7 +10,7 @@ namespace MELLARAWordAddIn.UCs
         internal const string CREATE_DOCUMENT_MELLARA_STATISTICS_PATH = @"\MELLARA.exe";
 
         /// <summary>Window title of the desktop program, the same title the PowerPoint add-in looks for.</summary>
-        internal const string MAESTRO_CLASS_NAME = "文档保护及完整性审查系统(MELLARA)";
+        internal const string MAESTRO_WINDOW_TITLE = "文档保护及完整性审查系统(MELLARA)";
 
         /// <summary>
         /// Path type sent with the active document's full name. Word has the decrypted temporary
