@@ -20,7 +20,7 @@ namespace GardeRa {
         private Microsoft.Office.Tools.CustomTaskPane OsfwCTPAddInPane;
         public OfficeMetadata metadata = new OfficeMetadata();
         private UIProperty uiProperty = new UIProperty();
-        private long alerTTime;
+        private long lastAlertTime;
         private string FilePath = string.Empty;
 
         private System.ComponentModel.IContainer components;
@@ -75,15 +75,15 @@ namespace GardeRa {
 
         private void updateTaskPaneExcel() {
             if (metadata.IsProtected) {
-                int indexWantToRemove = -1;
+                int paneIndex = -1;
                 for (int i = 0; i < Globals.ThisAddIn.CustomTaskPanes.Count; i++) {
                     if (Globals.ThisAddIn.CustomTaskPanes[i].Title == "MELLARA Data") {
-                        indexWantToRemove = i;
+                        paneIndex = i;
                         break;
                     }
                 }
-                if (indexWantToRemove >= 0) {
-                    OsfwCTPAddInPane = Globals.ThisAddIn.CustomTaskPanes[indexWantToRemove];
+                if (paneIndex >= 0) {
+                    OsfwCTPAddInPane = Globals.ThisAddIn.CustomTaskPanes[paneIndex];
                 } else {
                     OsfwCTPAddInPane = Globals.ThisAddIn.CustomTaskPanes.Add(this.uiProperty, "MELLARA Data");
                 }
@@ -95,8 +95,8 @@ namespace GardeRa {
             if (metadata.IsProtected) {
                 Workbook wb = Globals.ThisAddIn.Application.ActiveWorkbook;
                 if (wb != null && !wb.Saved) {
-                    if (TimeTool.CurrentTimeStamp() - alerTTime > 10000) { //10 s
-                        alerTTime = TimeTool.CurrentTimeStamp();
+                    if (TimeTool.CurrentTimeStamp() - lastAlertTime > 10000) { //10 s
+                        lastAlertTime = TimeTool.CurrentTimeStamp();
                         common.ui.InfoAlert al = new common.ui.InfoAlert();
                         al.SetInformation("BẢO VỆ TÀI LIỆU", "Vui lòng cho phép văn bản được hiển thị nội dung trước khi thực hiện lưu.");
                         al.Show(true);
@@ -231,8 +231,8 @@ namespace GardeRa {
         private bool initDocumentInfo()
         {
             //Get meatadata from ActiceDocument
-            WSOfficeClient yi = new WSOfficeClient();
-            metadata = yi.GetDocumentInfoByFilePath(FilePath, RsaPrivateKey);
+            WSOfficeClient client = new WSOfficeClient();
+            metadata = client.GetDocumentInfoByFilePath(FilePath, RsaPrivateKey);
             if (metadata.IsProtected)
             {
                 uiProperty.SetMetadataUI(metadata);

@@ -32,11 +32,11 @@ namespace TelviLix
 
         private void PowerPointRibbon_Load(object sender, RibbonUIEventArgs e)
         {
-            // Starts in the offline layout. CheckLoginandSetRibbonStatus must run before
+            // Starts in the offline layout. LoadActivePresentationMetadata must run before
             // CheckCurrentWindowProtected because it fills currentdoc.
             IsOnline = false;
             setDownloadandUploadStatus();
-            this.CheckLoginandSetRibbonStatus(); 
+            this.LoadActivePresentationMetadata(); 
             this.CheckDocumentAndExecute();
             this.CheckCurrentWindowProtected();
         }
@@ -75,7 +75,7 @@ namespace TelviLix
             // must already end where the command starts.
             string appexePath = RegistryTool.ReadKey(PowerPointAddIn.Properties.Resources.AppPathReg);
             string exepath = appexePath + PowerPointAddIn.Properties.Resources.DownloadCommand;
-            Process p = System.Diagnostics.Process.Start(exepath);
+            System.Diagnostics.Process.Start(exepath);
         }
 
         private void btnUpload_Click(object sender, RibbonControlEventArgs e)
@@ -83,27 +83,27 @@ namespace TelviLix
             com.mellara.common.ui.ExternalURI.OpenReportDocument();
         }
 
-        private void btnSecurityManager_Click(object sender, RibbonControlEventArgs e)
+        private void AuthorizationButton_Click(object sender, RibbonControlEventArgs e)
         {
             com.mellara.common.ui.ExternalURI.OpenReportAuthorization();
         }
 
-        private void btnSecurityLock_Click(object sender, RibbonControlEventArgs e)
+        private void MostFavoriteButton_Click(object sender, RibbonControlEventArgs e)
         {
             com.mellara.common.ui.ExternalURI.OpenReportMostFavorite();
         }
 
-        private void btnProtect_Click(object sender, RibbonControlEventArgs e)
+        private void AuthorizationMenuButton_Click(object sender, RibbonControlEventArgs e)
         {
             com.mellara.common.ui.ExternalURI.OpenReportAuthorization();
         }
 
-        private void mnuMainMenu_Click(object sender, RibbonControlEventArgs e)
+        private void DocumentMenuButton_Click(object sender, RibbonControlEventArgs e)
         {
             com.mellara.common.ui.ExternalURI.OpenReportDocument();
         }
 
-        private void mnuProtect_Click(object sender, RibbonControlEventArgs e)
+        private void InviteButton_Click(object sender, RibbonControlEventArgs e)
         {
             com.mellara.common.ui.ExternalURI.OpenFunctionInvite();
         }
@@ -130,7 +130,7 @@ namespace TelviLix
             hWnd = PowerPointRibbon.FindWindow(null, "文档保护及完整性审查系统(MELLARA)");
             if (hWnd != IntPtr.Zero)
             {
-                this.CheckLoginandSetRibbonStatus();
+                this.LoadActivePresentationMetadata();
                 this.CheckSaveStatus();
             }
             // This runs on every tick, even without the client window, so IsOnline drops to false
@@ -153,7 +153,7 @@ namespace TelviLix
                 {
                     IsOnline = false;
                 }
-                // currentdoc is only set by CheckLoginandSetRibbonStatus, so the lookup uses the
+                // currentdoc is only set by LoadActivePresentationMetadata, so the lookup uses the
                 // path from the last time it ran. At load that method runs first.
                 metadata = client.GetDocumentInfoByWindowsTitle(this.currentdoc);
                 if (metadata.IsProtected)
@@ -180,7 +180,7 @@ namespace TelviLix
                         // a non-empty one leaves both unchanged.
                         if (metadata.DocumentMarker.Length == 0)
                         {
-                            this.CheckLoginandSetRibbonStatus();
+                            this.LoadActivePresentationMetadata();
                             if (mellaraTaskPane != null)
                                 mellaraTaskPane.Visible = true;
                         }
@@ -237,10 +237,10 @@ namespace TelviLix
             {
                 // Warns at most once per ten seconds of TimeTool time. With the 5000 ms timer,
                 // alerts land at 0, 15000, 30000 because a gap of exactly 10000 is not greater.
-                // lasttime starts at 0, so the first unsaved tick alerts at once.
-                if (TimeTool.CurrentTimeStamp() - lasttime > 10 * 1000)
+                // lastAlertTime starts at 0, so the first unsaved tick alerts at once.
+                if (TimeTool.CurrentTimeStamp() - lastAlertTime > 10 * 1000)
                 {
-                    lasttime = TimeTool.CurrentTimeStamp();
+                    lastAlertTime = TimeTool.CurrentTimeStamp();
                     InfoAlert info = new InfoAlert();
                     info.SetInformation(StringResources.GetString(195), Properties.Resources.SaveWarning);
                     info.Show(true);
@@ -250,7 +250,7 @@ namespace TelviLix
         /// <summary>
         /// 当前文档是受保护文档时，展开右侧侧边栏
         /// </summary>
-        private bool CheckLoginandSetRibbonStatus()
+        private bool LoadActivePresentationMetadata()
         {
             // With no presentation, or when the lookup throws, the metadata of the last document is
             // dropped and false is returned.

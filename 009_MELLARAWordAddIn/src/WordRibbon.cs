@@ -16,7 +16,7 @@ namespace MELLARAWordAddIn
         /// <summary>
         /// Time of the last alert in CurrentTimeStamp units. It is 0 until the first alert.
         /// </summary>
-        private long intervalTime;
+        private long lastAlertTime;
         /// <summary>
         /// Full name of the document whose metadata was fetched last.
         /// </summary>
@@ -125,7 +125,7 @@ namespace MELLARAWordAddIn
 
             // The constant is passed as the window title, and the class name is null so any window
             // class matches. The state check runs only while that window exists.
-            handle = FindWindow(null, UCs.Constants.MAESTRO_CLASS_NAME);
+            handle = FindWindow(null, UCs.Constants.MAESTRO_WINDOW_TITLE);
             if (handle != IntPtr.Zero)
             {
                 ProcessCheckDocumentState();
@@ -134,7 +134,7 @@ namespace MELLARAWordAddIn
 
         private void ProcessCheckAuthenticationIgnoreTime()
         {
-            handle = FindWindow(null, UCs.Constants.MAESTRO_CLASS_NAME);
+            handle = FindWindow(null, UCs.Constants.MAESTRO_WINDOW_TITLE);
 
             if (handle != IntPtr.Zero)
             {
@@ -155,8 +155,8 @@ namespace MELLARAWordAddIn
                 var doc = Globals.ThisAddIn.Application.Documents.Count > 0 ? Globals.ThisAddIn.Application.ActiveDocument : null;
                 // A new document that has never been saved has no file at its FullName, so Exists
                 // is false and the pane is hidden.
-                System.IO.FileInfo infoActToc = doc != null ? new System.IO.FileInfo(doc.FullName) : null;
-                if (infoActToc != null && infoActToc.Exists)
+                System.IO.FileInfo docFile = doc != null ? new System.IO.FileInfo(doc.FullName) : null;
+                if (docFile != null && docFile.Exists)
                 {
                     // Metadata is fetched while DocumentMarker is empty or another document has
                     // become active; the marker is cleared again only on the reset below.
@@ -165,7 +165,7 @@ namespace MELLARAWordAddIn
                         filePath = doc.FullName;
                         metadata = client.GetDocumentInfoByFilePath(doc.FullName, UCs.Constants.DOCUMENT_FILEPATH_TYPE_FILE_FULLPATH);
 
-                        bool process = ProcessGetMetadata(doc.FullName);
+                        ProcessGetMetadata(doc.FullName);
                         if (this.taskPane != null && metadata.IsProtected)
                         {
                             this.taskPane.Visible = true;
@@ -270,18 +270,18 @@ namespace MELLARAWordAddIn
                 if (!saved)
                 {
                     // The alert shows at most once per 10000 units of CurrentTimeStamp. Because
-                    // intervalTime starts at 0, the first unsaved change alerts at once, while the
+                    // lastAlertTime starts at 0, the first unsaved change alerts at once, while the
                     // undo below still runs on every tick.
-                    if (com.mellara.common.TimeTool.CurrentTimeStamp() - intervalTime > 10000)
+                    if (com.mellara.common.TimeTool.CurrentTimeStamp() - lastAlertTime > 10000)
                     {
-                        intervalTime = com.mellara.common.TimeTool.CurrentTimeStamp();
+                        lastAlertTime = com.mellara.common.TimeTool.CurrentTimeStamp();
                         FormInfo.SetInformation("Thông báo", "Tài liệu có nội dung bị Suy diễn. Vui lòng điều chỉnh lại tài liệu");
                         FormInfo.Show(true);
                     }
                     // Boxed as object because Undo takes a ref parameter. At most 200 actions are
                     // reverted per tick, so a longer unsaved history takes further ticks to clear.
                     object times = 200;
-                    bool undo = doc.Undo(ref times);
+                    doc.Undo(ref times);
                 }
             }
         }
