@@ -155,19 +155,14 @@ namespace InternalServices.Office
         //根据窗口标题 获取文档信息
         public OfficeMetadata GetDocumentInfoByWindowsTitle(string WindowsTitle)
         {
-            OfficeMetadata metadata = new OfficeMetadata();
-
             string strFilePath = OfficeAppList.GetInstance().GetOfficeAppByTitle(WindowsTitle).strTempFilePath;
 
-            metadata = GetDocumentInfoByFilePath(strFilePath, Define.TEMP);
-            return metadata;
+            return GetDocumentInfoByFilePath(strFilePath, Define.TEMP);
         }
 
         //根据文件路径、获取文件信息
         public OfficeMetadata GetDocumentInfoByFilePath(string strFilePath, string strFileType)
         {
-            OfficeMetadata metadata = new OfficeMetadata();
-
             Metadata meta;
 
             if (strFileType == Define.REAL)
@@ -179,9 +174,7 @@ namespace InternalServices.Office
                 meta = MetadataList.GetInstance().GetMetadataByTempFilePath(strFilePath);
             }
 
-            metadata = GetDocumentInfo(meta.strDocumentMarker, meta.EncryptInfo.EncryptionMarker);
-
-            return metadata;
+            return GetDocumentInfo(meta.strDocumentMarker, meta.EncryptInfo.EncryptionMarker);
         }
 
         //调用外部接口 或 调用WebService
@@ -189,9 +182,8 @@ namespace InternalServices.Office
         {
             try
             {
-                InternalServiceClient client1 = new InternalServiceClient();
-                string result = client1.GetExternalFunction(Operation, Parameter);
-                return result;
+                InternalServiceClient client = new InternalServiceClient();
+                return client.GetExternalFunction(Operation, Parameter);
             }
             catch (Exception)
             {
@@ -335,9 +327,8 @@ namespace InternalServices.Office
 
         public bool GetDocumentRight(string strDocumentMarker, string strControlType)
         {
-            InternalServiceClient client1 = new InternalServiceClient();
-            bool result = client1.GetDocumentRight(strDocumentMarker, strControlType);
-            return result;
+            InternalServiceClient client = new InternalServiceClient();
+            return client.GetDocumentRight(strDocumentMarker, strControlType);
         }
         //同步日志
         public bool SyncUserOptLog(UserOperationLog log)
