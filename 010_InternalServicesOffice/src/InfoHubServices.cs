@@ -198,13 +198,13 @@ namespace InternalServices.Office
             {
                 if (strFileType == Define.REAL)
                 {
-                    int result = MetadataList.GetInstance().DeleteMetadataByFilePath(strFilePath);
-                    int iResult = OfficeAppList.GetInstance().DeleteOfficeAppByFilePath(strFilePath);
+                    MetadataList.GetInstance().DeleteMetadataByFilePath(strFilePath);
+                    OfficeAppList.GetInstance().DeleteOfficeAppByFilePath(strFilePath);
                 }
                 else if (strFileType == Define.TEMP)
                 {
-                    int result2 = MetadataList.GetInstance().DeleteMetadataByTempFilePath(strFilePath);
-                    int iResult1 = OfficeAppList.GetInstance().DeleteOfficeAppByTempFilePath(strFilePath);
+                    MetadataList.GetInstance().DeleteMetadataByTempFilePath(strFilePath);
+                    OfficeAppList.GetInstance().DeleteOfficeAppByTempFilePath(strFilePath);
                     //异步删除解密后的临时文件
                     AsynDeleteOfficeDocumentList.GetInstance().Add(strFilePath);
                 }
@@ -295,7 +295,7 @@ namespace InternalServices.Office
                             return false;
                         }
 
-                        bool bResult = OfficeAppList.GetInstance().UpdateOfficeApp(officeapp);
+                        OfficeAppList.GetInstance().UpdateOfficeApp(officeapp);
                     }
                     else
                     {
@@ -317,8 +317,8 @@ namespace InternalServices.Office
         public bool DeleteOfficeDocumentAsyn(string strTempFilePath)
         {
 
-            int iResult = MetadataList.GetInstance().DeleteMetadataByTempFilePath(strTempFilePath);
-            int iResult1 = OfficeAppList.GetInstance().DeleteOfficeAppByTempFilePath(strTempFilePath);
+            MetadataList.GetInstance().DeleteMetadataByTempFilePath(strTempFilePath);
+            OfficeAppList.GetInstance().DeleteOfficeAppByTempFilePath(strTempFilePath);
             //异步删除解密后的临时文件
             AsynDeleteOfficeDocumentList.GetInstance().Add(strTempFilePath);
 
@@ -350,7 +350,7 @@ namespace InternalServices.Office
             if (log.OptDetail != RightController.LastLog.OptDetail
                 || (TimeTool.CurrentTimeStamp() - RightController.lLastLogTime) > 2000)
             {
-                int result = client.SyncUserOptLog(mlog);
+                client.SyncUserOptLog(mlog);
                 RightController.LastLog = mlog;
                 RightController.lLastLogTime = TimeTool.CurrentTimeStamp();
             }
