@@ -124,14 +124,11 @@ namespace com.mellara.WCFHost
                 if (!this.isLocalCall())
                     return "";
 
-                string strEncryptionToken="";
                 string strLocalToken = System.Guid.NewGuid().ToString();
 
                 User.GetInstance().strLocalToken = strLocalToken;
                 string strHostName = System.Net.Dns.GetHostName();
-                strEncryptionToken = new String(RC4.RC4Encrypt(strHostName.ToCharArray(),strLocalToken.ToCharArray()));
-
-                return strEncryptionToken;
+                return new String(RC4.RC4Encrypt(strHostName.ToCharArray(),strLocalToken.ToCharArray()));
             }
 
             
@@ -459,8 +456,7 @@ namespace com.mellara.WCFHost
                     return null;
 
                 WSClient.WSClient wsclient = new WSClient.WSClient();
-                UpgradeInfo ret=wsclient.GetUpdate();
-                return ret;
+                return wsclient.GetUpdate();
             }
 
             public Boolean CheckLoginStatus()
