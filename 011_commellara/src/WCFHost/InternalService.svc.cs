@@ -160,7 +160,7 @@ namespace com.mellara.WCFHost
                 if (User.GetInstance().MessageNO == "100001407070500")
                 {
                     storageSystem.OpenConnection();
-                    int nRetCode = storageSystem.InsertLogin(UserName, "succ", (int)TimeTool.CurrentTimeStamp(),
+                    storageSystem.InsertLogin(UserName, "succ", (int)TimeTool.CurrentTimeStamp(),
                                       (int)TimeTool.CurrentTimeStamp()
                                       ,0, System.Guid.NewGuid().ToString());
                     storageSystem.CloseConnection();
@@ -169,7 +169,7 @@ namespace com.mellara.WCFHost
                 else
                 {
                     storageSystem.OpenConnection();
-                    int nRetCode = storageSystem.InsertLogin(UserName, "failed", (int)TimeTool.CurrentTimeStamp(),
+                    storageSystem.InsertLogin(UserName, "failed", (int)TimeTool.CurrentTimeStamp(),
                                           (int)TimeTool.CurrentTimeStamp()
                                           ,0, System.Guid.NewGuid().ToString());
                     storageSystem.CloseConnection();
@@ -179,7 +179,7 @@ namespace com.mellara.WCFHost
                 if (User.GetInstance().usermarker.Length > 0)
                     DaemonPolling.DaemonPolling.GetInstance().StartOnlineThread();
 
-                String strRetCode = DeleteAllControl();
+                DeleteAllControl();
 
                 return User.GetInstance();
 
@@ -206,11 +206,11 @@ namespace com.mellara.WCFHost
                     if (strHexToken == User.GetInstance().strLocalToken)
                     {
                         WSClient.WSClient wsclient = new WSClient.WSClient();
-                        string strResult = wsclient.logout(User.GetInstance().usermarker,
+                        wsclient.logout(User.GetInstance().usermarker,
                                                 User.GetInstance().token);
 
                         sqlite_monitor.OpenConnection();
-                        int iRetCode =sqlite_monitor.DeleteDocumentControl();
+                        sqlite_monitor.DeleteDocumentControl();
                         sqlite_monitor.CloseConnection();
 
                         ResetUserObject();
@@ -247,7 +247,7 @@ namespace com.mellara.WCFHost
                 String iRetCode ="";
 
                 sqlite_monitor.OpenConnection();
-                int iRetCode2 = sqlite_monitor.DeleteReaderDocumentControl(User.GetInstance().usermarker);
+                sqlite_monitor.DeleteReaderDocumentControl(User.GetInstance().usermarker);
                 sqlite_monitor.CloseConnection();
 
                 return iRetCode;
@@ -337,7 +337,7 @@ namespace com.mellara.WCFHost
                                    objEncryptionMsg.docKeywords, objEncryptionMsg.docComment);
 
                 sqlite_monitor.OpenConnection();
-                int iRetcode=sqlite_monitor.InsertOwnerDocument(info.documentMarker, User.GetInstance().usermarker,
+                sqlite_monitor.InsertOwnerDocument(info.documentMarker, User.GetInstance().usermarker,
                     info.encryptionKey, info.documentType, info.encryptionType,info.encryptionVersion);
                 sqlite_monitor.CloseConnection();
 
@@ -426,7 +426,7 @@ namespace com.mellara.WCFHost
                     return false;
 
                 sqlite_monitor.OpenConnection();
-                int iRetCode=sqlite_monitor.DeleteDocumentControl(strDocumentMarker);
+                sqlite_monitor.DeleteDocumentControl(strDocumentMarker);
                 sqlite_monitor.CloseConnection();
 
                 return true;
