@@ -292,11 +292,11 @@ namespace com.mellara.WCFHost
                 EncryptionInfo retInfo = new EncryptionInfo();
 
                 sqlite_monitor.OpenConnection();
-                string btAuthor = sqlite_monitor.GetOwnerDocumentKey(User.GetInstance().usermarker, strDocumentMarker);
+                string strAuthorKey = sqlite_monitor.GetOwnerDocumentKey(User.GetInstance().usermarker, strDocumentMarker);
                 sqlite_monitor.CloseConnection();
                 
-                retInfo.encryptionKey = btAuthor;
-                if (btAuthor.Length > 0)
+                retInfo.encryptionKey = strAuthorKey;
+                if (strAuthorKey.Length > 0)
                     retInfo.strUserType = "authorite";
                 else
                     retInfo.strUserType = "reader";
