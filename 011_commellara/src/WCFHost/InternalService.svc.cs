@@ -124,14 +124,11 @@ namespace com.mellara.WCFHost
                 if (!this.isLocalCall())
                     return "";
 
-                string strEncryptionToken="";
                 string strLocalToken = System.Guid.NewGuid().ToString();
 
                 User.GetInstance().strLocalToken = strLocalToken;
                 string strHostName = System.Net.Dns.GetHostName();
-                strEncryptionToken = new String(RC4.RC4Encrypt(strHostName.ToCharArray(),strLocalToken.ToCharArray()));
-
-                return strEncryptionToken;
+                return new String(RC4.RC4Encrypt(strHostName.ToCharArray(),strLocalToken.ToCharArray()));
             }
 
             
@@ -163,7 +160,7 @@ namespace com.mellara.WCFHost
                 if (User.GetInstance().MessageNO == "100001407070500")
                 {
                     storageSystem.OpenConnection();
-                    int nRetCode = storageSystem.InsertLogin(UserName, "succ", (int)TimeTool.CurrentTimeStamp(),
+                    storageSystem.InsertLogin(UserName, "succ", (int)TimeTool.CurrentTimeStamp(),
                                       (int)TimeTool.CurrentTimeStamp()
                                       ,0, System.Guid.NewGuid().ToString());
                     storageSystem.CloseConnection();
@@ -172,7 +169,7 @@ namespace com.mellara.WCFHost
                 else
                 {
                     storageSystem.OpenConnection();
-                    int nRetCode = storageSystem.InsertLogin(UserName, "failed", (int)TimeTool.CurrentTimeStamp(),
+                    storageSystem.InsertLogin(UserName, "failed", (int)TimeTool.CurrentTimeStamp(),
                                           (int)TimeTool.CurrentTimeStamp()
                                           ,0, System.Guid.NewGuid().ToString());
                     storageSystem.CloseConnection();
@@ -182,7 +179,7 @@ namespace com.mellara.WCFHost
                 if (User.GetInstance().usermarker.Length > 0)
                     DaemonPolling.DaemonPolling.GetInstance().StartOnlineThread();
 
-                String strRetCode = DeleteAllControl();
+                DeleteAllControl();
 
                 return User.GetInstance();
 
@@ -209,11 +206,11 @@ namespace com.mellara.WCFHost
                     if (strHexToken == User.GetInstance().strLocalToken)
                     {
                         WSClient.WSClient wsclient = new WSClient.WSClient();
-                        string strResult = wsclient.logout(User.GetInstance().usermarker,
+                        wsclient.logout(User.GetInstance().usermarker,
                                                 User.GetInstance().token);
 
                         sqlite_monitor.OpenConnection();
-                        int iRetCode =sqlite_monitor.DeleteDocumentControl();
+                        sqlite_monitor.DeleteDocumentControl();
                         sqlite_monitor.CloseConnection();
 
                         ResetUserObject();
@@ -250,7 +247,7 @@ namespace com.mellara.WCFHost
                 String iRetCode ="";
 
                 sqlite_monitor.OpenConnection();
-                int iRetCode2 = sqlite_monitor.DeleteReaderDocumentControl(User.GetInstance().usermarker);
+                sqlite_monitor.DeleteReaderDocumentControl(User.GetInstance().usermarker);
                 sqlite_monitor.CloseConnection();
 
                 return iRetCode;
@@ -295,11 +292,11 @@ namespace com.mellara.WCFHost
                 EncryptionInfo retInfo = new EncryptionInfo();
 
                 sqlite_monitor.OpenConnection();
-                string btAuthor = sqlite_monitor.GetOwnerDocumentKey(User.GetInstance().usermarker, strDocumentMarker);
+                string strAuthorKey = sqlite_monitor.GetOwnerDocumentKey(User.GetInstance().usermarker, strDocumentMarker);
                 sqlite_monitor.CloseConnection();
                 
-                retInfo.encryptionKey = btAuthor;
-                if (btAuthor.Length > 0)
+                retInfo.encryptionKey = strAuthorKey;
+                if (strAuthorKey.Length > 0)
                     retInfo.strUserType = "authorite";
                 else
                     retInfo.strUserType = "reader";
@@ -340,7 +337,7 @@ namespace com.mellara.WCFHost
                                    objEncryptionMsg.docKeywords, objEncryptionMsg.docComment);
 
                 sqlite_monitor.OpenConnection();
-                int iRetcode=sqlite_monitor.InsertOwnerDocument(info.documentMarker, User.GetInstance().usermarker,
+                sqlite_monitor.InsertOwnerDocument(info.documentMarker, User.GetInstance().usermarker,
                     info.encryptionKey, info.documentType, info.encryptionType,info.encryptionVersion);
                 sqlite_monitor.CloseConnection();
 
@@ -429,7 +426,7 @@ namespace com.mellara.WCFHost
                     return false;
 
                 sqlite_monitor.OpenConnection();
-                int iRetCode=sqlite_monitor.DeleteDocumentControl(strDocumentMarker);
+                sqlite_monitor.DeleteDocumentControl(strDocumentMarker);
                 sqlite_monitor.CloseConnection();
 
                 return true;
@@ -459,8 +456,7 @@ namespace com.mellara.WCFHost
                     return null;
 
                 WSClient.WSClient wsclient = new WSClient.WSClient();
-                UpgradeInfo ret=wsclient.GetUpdate();
-                return ret;
+                return wsclient.GetUpdate();
             }
 
             public Boolean CheckLoginStatus()
