@@ -126,11 +126,11 @@ namespace com.mellara.@global
                     Microsoft.Office.Interop.Word.Application oApp = (Microsoft.Office.Interop.Word.Application)obj.objApp;
                     if (oApp != null)
                     {
-                        object missing = Microsoft.Office.Interop.Word.WdSaveOptions.wdDoNotSaveChanges;
-                        object G = Microsoft.Office.Interop.Word.WdOriginalFormat.wdWordDocument;
-                        object wdSaveChanges = true;
+                        object saveChanges = Microsoft.Office.Interop.Word.WdSaveOptions.wdDoNotSaveChanges;
+                        object originalFormat = Microsoft.Office.Interop.Word.WdOriginalFormat.wdWordDocument;
+                        object routeDocument = true;
 
-                        oApp.Quit(ref missing, ref G, ref wdSaveChanges);
+                        oApp.Quit(ref saveChanges, ref originalFormat, ref routeDocument);
 
 
                     }
