@@ -22,7 +22,7 @@ namespace InternalServices.Office
         public void Add( string strTempFilePath )
         {
         
-            int i = list.Add(strTempFilePath);
+            list.Add(strTempFilePath);
         }
 
 

@@ -34,7 +34,7 @@ namespace com.mellara.@global
             }
             else
             {//根据FilePath确认已经存在，更新
-                bool u = UpdateOfficeApp(objOfficeApp);
+                UpdateOfficeApp(objOfficeApp);
 
             }
         }
@@ -215,7 +215,7 @@ namespace com.mellara.@global
             {
                 return false;
             }
-            int d = DeleteOfficeAppByFilePath(objOfficeApp.strFilePath);
+            DeleteOfficeAppByFilePath(objOfficeApp.strFilePath);
             AddOfficeApp(objOfficeApp);
 
             return true;
@@ -234,10 +234,10 @@ namespace com.mellara.@global
             for (int i = 0; i < list.Count; i++)
             {
                 strFilePath = ((OfficeApp)list[i]).strFilePath;
-                bool c = CloseOfficeAppByFilePath(strFilePath);
+                CloseOfficeAppByFilePath(strFilePath);
             }
 
-            bool l = ReCreateList();
+            ReCreateList();
 
             return true;
         }
