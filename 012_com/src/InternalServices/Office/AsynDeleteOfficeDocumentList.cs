@@ -65,8 +65,8 @@ namespace InternalServices.Office
             object[] items = list.ToArray();
             for (int i = 0; i < items.Length; i++)
             {
-                string strFileNameOnly = (string)items[i];
-                DeleteDocument(strFileNameOnly);
+                string strTempFilePath = (string)items[i];
+                DeleteDocument(strTempFilePath);
             }
             
         }
