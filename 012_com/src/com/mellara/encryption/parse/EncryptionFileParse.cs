@@ -34,11 +34,10 @@ namespace com.mellara.encryption.parse
       {
         FileStream FS = new FileStream(FileName, FileMode.Open);
         long lTotalFile = FS.Length;
-        long Seek = FS.Seek(0, SeekOrigin.Begin);
+        FS.Seek(0, SeekOrigin.Begin);
         byte[] byteRead = new byte[lTotalFile];
 
-        int iByteRead = 0;
-        iByteRead = FS.Read(byteRead, 0, Convert.ToInt32(lTotalFile));
+        FS.Read(byteRead, 0, Convert.ToInt32(lTotalFile));
         // The cipher text starts right after the marker; its offset is the byte length of the text
         // up to and including the marker, not the index of the marker in the decoded text.
         string strRead = System.Text.Encoding.Default.GetString(byteRead);
@@ -81,16 +80,16 @@ namespace com.mellara.encryption.parse
         }
 
         objMetaData.ReaderAuth = objReaderAuthorization;
-        bool sr = MetadataList.GetInstance().UpdateMetadata(objMetaData);
+        MetadataList.GetInstance().UpdateMetadata(objMetaData);
         byte[] byteBeforeCommit = new byte[iTotalLength];
-        Seek = FS.Seek(m, SeekOrigin.Begin);
-        iByteRead = FS.Read(byteBeforeCommit, 0, byteBeforeCommit.Length);
+        FS.Seek(m, SeekOrigin.Begin);
+        FS.Read(byteBeforeCommit, 0, byteBeforeCommit.Length);
         FS.Close();
         if (objMetaData.EncryptInfo.EncryptionKey.Length == 0)
         {
           SyncUserOperationLog objLog = new SyncUserOperationLog(objMetaData.strDocumentMarker, objMetaData.strFilePath);
           objLog.RejectRead();
-          int deleteTemp = MetadataList.GetInstance().DeleteMetadataByFilePath(FileName);
+          MetadataList.GetInstance().DeleteMetadataByFilePath(FileName);
           string OfficeAppParameter = StrTool.BuildParameter("message", "closetempfile");
           OfficeAppParameter += StrTool.BuildParameter(FileName, "close");
           MsgDef.SendCommandMessage(OfficeAppParameter);
@@ -116,7 +115,7 @@ namespace com.mellara.encryption.parse
       else
       {
         objMetaData.IsProtected = false;
-        bool sr = MetadataList.GetInstance().UpdateMetadata(objMetaData);
+        MetadataList.GetInstance().UpdateMetadata(objMetaData);
         objDecryptMsg.byteDecrypt = System.IO.File.ReadAllBytes(FileName);
         objDecryptMsg.MessageNO = "9610001";
         return objDecryptMsg;
@@ -132,7 +131,7 @@ namespace com.mellara.encryption.parse
       }
       if (MetadataList.GetInstance().GetMetadataByFilePath(FilePath).strFilePath.Length == 0)
       {
-        bool addMD = MetadataList.GetInstance().AddMetadata(objMetaData);
+        MetadataList.GetInstance().AddMetadata(objMetaData);
       }
       try
       {
@@ -150,8 +149,7 @@ namespace com.mellara.encryption.parse
             return objMetaData.strTempFilePath;
           }
         }
-        DecryptMsg Dm = new DecryptMsg();
-        Dm = ReadDocument(FilePath);
+        DecryptMsg Dm = ReadDocument(FilePath);
         if (Dm.MessageNO == "9610001")
         {
           string strTempFileName = EncryptionFileTools.GenerateTempFilename(FilePath);
