@@ -41,8 +41,8 @@ namespace com.mellara.encryption.parse
         // The cipher text starts right after the marker; its offset is the byte length of the text
         // up to and including the marker, not the index of the marker in the decoded text.
         string strRead = System.Text.Encoding.Default.GetString(byteRead);
-        int m = System.Text.Encoding.Default.GetByteCount(strRead.Substring(0, strRead.IndexOf("<CryptoMarker>") + "<CryptoMarker>".Length));
-        int iTotalLength = Convert.ToInt32(lTotalFile) - m;
+        int iCipherOffset = System.Text.Encoding.Default.GetByteCount(strRead.Substring(0, strRead.IndexOf("<CryptoMarker>") + "<CryptoMarker>".Length));
+        int iTotalLength = Convert.ToInt32(lTotalFile) - iCipherOffset;
         string DocumentMarker = StrTool.Findstring(strRead, "DocumentMarker");//文档签名
         string strEncryptionMarker = StrTool.Findstring(strRead, "EncryptionMarker");//加解密KEY签名
         InternalServiceClient isc = new InternalServiceClient();
@@ -82,7 +82,7 @@ namespace com.mellara.encryption.parse
         objMetaData.ReaderAuth = objReaderAuthorization;
         MetadataList.GetInstance().UpdateMetadata(objMetaData);
         byte[] byteBeforeCommit = new byte[iTotalLength];
-        FS.Seek(m, SeekOrigin.Begin);
+        FS.Seek(iCipherOffset, SeekOrigin.Begin);
         FS.Read(byteBeforeCommit, 0, byteBeforeCommit.Length);
         FS.Close();
         if (objMetaData.EncryptInfo.EncryptionKey.Length == 0)
