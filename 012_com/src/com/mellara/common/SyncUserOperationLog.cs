@@ -27,8 +27,7 @@ namespace com.mellara.common
         {
             if (this.userOperationLog.OptDetail != RightController.LastLog.OptDetail)
             {
-                long delta = 0;
-                delta = TimeTool.CurrentTimeStamp() - RightController.lLastLogTime;
+                long delta = TimeTool.CurrentTimeStamp() - RightController.lLastLogTime;
                 long deltaLimit = 2000;
                 if (delta <= deltaLimit)
                 {
@@ -38,7 +37,7 @@ namespace com.mellara.common
                 if (this.userOperationLog.DocMarker != string.Empty)
                 {
                     InternalServiceClient isc = new InternalServiceClient();
-                    int iSynUserOptLogResult = isc.SyncUserOptLog(this.userOperationLog);
+                    isc.SyncUserOptLog(this.userOperationLog);
 
                     RightController.LastLog = this.userOperationLog;
                     RightController.lLastLogTime = TimeTool.CurrentTimeStamp();
