@@ -66,15 +66,12 @@ namespace com.mellara.MSOffice
 		private void OnDocumentBeforePrint(Document document, ref bool cancel)
 		{
 			OfficeApp officeAppByTempFilePath = OfficeAppList.GetInstance().GetOfficeAppByTempFilePath(document.FullName);
-			bool isAuthor = officeAppByTempFilePath.metadata.IsAuthor;
-			if (!isAuthor)
+			if (!officeAppByTempFilePath.metadata.IsAuthor)
 			{
-				bool isProtected = officeAppByTempFilePath.metadata.IsProtected;
-				if (isProtected)
+				if (officeAppByTempFilePath.metadata.IsProtected)
 				{
 					SyncUserOperationLog syncUserOperationLog = new SyncUserOperationLog(officeAppByTempFilePath.metadata.DocumentMarker, officeAppByTempFilePath.strFilePath);
-					bool flag = officeAppByTempFilePath.metadata.PermissionPrint == 0;
-					if (flag)
+					if (officeAppByTempFilePath.metadata.PermissionPrint == 0)
 					{
 						MsgDef.ShowDialog(StringTable.DecodeString(546));
 						syncUserOperationLog.RejectPrint();
@@ -95,8 +92,7 @@ namespace com.mellara.MSOffice
 		private void OnDocumentBeforeSave(Document document, ref bool saveAsUI, ref bool cancel)
 		{
 			OfficeApp officeAppByTempFilePath = OfficeAppList.GetInstance().GetOfficeAppByTempFilePath(document.FullName);
-			bool isProtected = officeAppByTempFilePath.metadata.IsProtected;
-			if (isProtected)
+			if (officeAppByTempFilePath.metadata.IsProtected)
 			{
 				MsgDef.ShowDialog("执行该操作将会被记录日志");
 				saveAsUI = false;
@@ -111,10 +107,9 @@ namespace com.mellara.MSOffice
 		private void OnDocumentBeforeClose(Document document, ref bool cancel)
 		{
 			Metadata metadataByTempFilePath = MetadataList.GetInstance().GetMetadataByTempFilePath(document.FullName);
-			bool isProtected = metadataByTempFilePath.IsProtected;
-			if (isProtected)
+			if (metadataByTempFilePath.IsProtected)
 			{
-				bool closed = this.officeClient.CloseOfficeDocument(document.FullName, StringTable.DecodeString(216));
+				this.officeClient.CloseOfficeDocument(document.FullName, StringTable.DecodeString(216));
 			}
 		}
 
