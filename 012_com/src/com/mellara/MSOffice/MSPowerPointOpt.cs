@@ -40,14 +40,14 @@ namespace com.mellara.MSOffice
 		/// </summary>
 		public string Encrypt(string strTargetFile, string strEncryptionKey)
 		{
-			string text = string.Empty;
+			string copyFilePath = string.Empty;
 			string directoryName = Path.GetDirectoryName(strTargetFile);
 			string fileNameWithoutExtension = Path.GetFileNameWithoutExtension(strTargetFile);
 			string extension = Path.GetExtension(strTargetFile);
 			Microsoft.Office.Interop.PowerPoint.Application application = new Microsoft.Office.Interop.PowerPoint.Application();
 			try
 			{
-				text = string.Concat(new string[]
+				copyFilePath = string.Concat(new string[]
 				{
 					Environment.GetEnvironmentVariable("TEMP"),
 					"\\",
@@ -57,9 +57,9 @@ namespace com.mellara.MSOffice
 				});
 				// File.Copy does not overwrite, so an earlier copy is removed first; deleting a
 				// missing file does not throw.
-				File.Delete(text);
-				File.Copy(strTargetFile, text);
-				Microsoft.Office.Interop.PowerPoint.Presentation presentation = application.Presentations.Open(text, MsoTriState.msoFalse, MsoTriState.msoFalse, MsoTriState.msoFalse);
+				File.Delete(copyFilePath);
+				File.Copy(strTargetFile, copyFilePath);
+				Microsoft.Office.Interop.PowerPoint.Presentation presentation = application.Presentations.Open(copyFilePath, MsoTriState.msoFalse, MsoTriState.msoFalse, MsoTriState.msoFalse);
 				byte[] bytes = Encoding.Default.GetBytes(strEncryptionKey);
 				string password = Encoding.Unicode.GetString(bytes);
 				presentation.Password = password;
@@ -68,7 +68,7 @@ namespace com.mellara.MSOffice
 			}
 			catch (Exception)
 			{
-				text = string.Empty;
+				copyFilePath = string.Empty;
 			}
 			finally
 			{
@@ -78,7 +78,7 @@ namespace com.mellara.MSOffice
 			}
 			GC.Collect();
 			GC.WaitForPendingFinalizers();
-			return text;
+			return copyFilePath;
 		}
 
 		private object missing = Missing.Value;

@@ -33,14 +33,14 @@ namespace com.mellara.MSOffice
 		/// </summary>
 		public string Encrypt(string strTargetFile, string strEncryptionKey)
 		{
-			string text = string.Empty;
+			string copyFilePath = string.Empty;
 			string directoryName = Path.GetDirectoryName(strTargetFile);
 			string fileNameWithoutExtension = Path.GetFileNameWithoutExtension(strTargetFile);
 			string extension = Path.GetExtension(strTargetFile);
 			Microsoft.Office.Interop.Word.Application application = new Microsoft.Office.Interop.Word.Application();
 			try
 			{
-				text = string.Concat(new string[]
+				copyFilePath = string.Concat(new string[]
 				{
 					Environment.GetEnvironmentVariable("TEMP"),
 					"\\",
@@ -48,9 +48,9 @@ namespace com.mellara.MSOffice
 					"-temp",
 					extension
 				});
-				File.Delete(text);
-				File.Copy(strTargetFile, text);
-				object fileName = text;
+				File.Delete(copyFilePath);
+				File.Copy(strTargetFile, copyFilePath);
+				object fileName = copyFilePath;
 				Microsoft.Office.Interop.Word.Document document = application.Documents.Open(ref fileName, ref this.missing, ref this.missing, ref this.missing, ref this.missing, ref this.missing, ref this.missing, ref this.missing, ref this.missing, ref this.missing, ref this.missing, ref this.missing, ref this.missing, ref this.missing, ref this.missing, ref this.missing);
 				byte[] bytes = Encoding.Default.GetBytes(strEncryptionKey);
 				// This is the same Default-to-UTF-16 conversion used for presentations, so one key
@@ -65,20 +65,20 @@ namespace com.mellara.MSOffice
 			}
 			catch (Exception)
 			{
-				text = string.Empty;
+				copyFilePath = string.Empty;
 			}
 			finally
 			{
 				// Word quits even when opening or saving failed, so no instance is left running.
 				// Pending changes are saved for any document still open in it.
-				object obj = WdSaveOptions.wdSaveChanges;
+				object saveChanges = WdSaveOptions.wdSaveChanges;
 				object originalFormat = WdOriginalFormat.wdWordDocument;
 				object routeDocument = true;
-				application.Quit(ref obj, ref originalFormat, ref routeDocument);
+				application.Quit(ref saveChanges, ref originalFormat, ref routeDocument);
 				GC.Collect();
 				GC.WaitForPendingFinalizers();
 			}
-			return text;
+			return copyFilePath;
 		}
 
 		private object missing = Missing.Value;
