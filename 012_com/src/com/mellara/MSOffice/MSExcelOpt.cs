@@ -72,9 +72,9 @@ namespace com.mellara.MSOffice
         }
 
         /// <summary>
-        /// 编辑文件之前的处理
+        /// 打印文件之前的处理
         /// </summary>
-        private void BeforeEditOfficeDocument(Workbook Wb, ref bool Cancel)
+        private void BeforePrintOfficeDocument(Workbook Wb, ref bool Cancel)
         {
             com.mellara.entity.OfficeApp officeApp = com.mellara.global.OfficeAppList.GetInstance().GetOfficeAppByTempFilePath(Wb.FullName);
             if (!officeApp.metadata.IsProtected)

@@ -23,7 +23,7 @@ namespace com.mellara.MSOffice
                 Metadata metadata = MetadataList.GetInstance().GetMetadataByFilePath(mstrFilePath);
                 Microsoft.Office.Interop.Excel.Application xlsApp = new ApplicationClass();
                 xlsApp.Visible = true;
-                xlsApp.WorkbookBeforePrint += BeforeEditOfficeDocument;
+                xlsApp.WorkbookBeforePrint += BeforePrintOfficeDocument;
                 xlsApp.WorkbookBeforeSave += BeforeSaveOfficeDocument;
                 xlsApp.WorkbookBeforeClose += CloseCurrentFile;
                 OfficeApp officeApp = OfficeAppList.GetInstance().GetOfficeAppByFilePath(mstrFilePath);
