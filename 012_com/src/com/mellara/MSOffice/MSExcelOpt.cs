@@ -126,11 +126,11 @@ namespace com.mellara.MSOffice
                     // Passing save = false closes the workbook without writing pending changes and
                     // without a save prompt.
                     object save = false;
-                    object doLock = false;
+                    object fileName = false;
                     // Missing.Value leaves the routing argument unset, so Excel uses its default.
                     object Route = mMissing;
 
-                    ((Microsoft.Office.Interop.Excel.Application)officeApp.objApp).ActiveWorkbook.Close(save, doLock, Route);
+                    ((Microsoft.Office.Interop.Excel.Application)officeApp.objApp).ActiveWorkbook.Close(save, fileName, Route);
                     ((Microsoft.Office.Interop.Excel.Application)officeApp.objApp).Quit();
                     // Clearing objApp after Quit keeps later code from reaching the closed Excel
                     // instance through this entry.
