@@ -138,7 +138,7 @@ namespace com.mellara.MSOffice
 
                     // The close is reported to the web service only after Excel has quit. The
                     // returned flag is not checked.
-                    bool res = _officeUtility.CloseOfficeDocument(strFilePath, "MSExcel应用程序关闭");
+                    _officeUtility.CloseOfficeDocument(strFilePath, "MSExcel应用程序关闭");
                 }
 
                 return;
