@@ -22,7 +22,7 @@ namespace InternalServices.Office
         public void Add( string strTempFilePath )
         {
         
-            int i = list.Add(strTempFilePath);
+            list.Add(strTempFilePath);
         }
 
 
@@ -65,8 +65,8 @@ namespace InternalServices.Office
             object[] items = list.ToArray();
             for (int i = 0; i < items.Length; i++)
             {
-                string strFileNameOnly = (string)items[i];
-                DeleteDocument(strFileNameOnly);
+                string strTempFilePath = (string)items[i];
+                DeleteDocument(strTempFilePath);
             }
             
         }

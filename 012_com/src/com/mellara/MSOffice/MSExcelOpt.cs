@@ -72,9 +72,9 @@ namespace com.mellara.MSOffice
         }
 
         /// <summary>
-        /// 编辑文件之前的处理
+        /// 打印文件之前的处理
         /// </summary>
-        private void BeforeEditOfficeDocument(Workbook Wb, ref bool Cancel)
+        private void BeforePrintOfficeDocument(Workbook Wb, ref bool Cancel)
         {
             com.mellara.entity.OfficeApp officeApp = com.mellara.global.OfficeAppList.GetInstance().GetOfficeAppByTempFilePath(Wb.FullName);
             if (!officeApp.metadata.IsProtected)
@@ -126,11 +126,11 @@ namespace com.mellara.MSOffice
                     // Passing save = false closes the workbook without writing pending changes and
                     // without a save prompt.
                     object save = false;
-                    object doLock = false;
+                    object fileName = false;
                     // Missing.Value leaves the routing argument unset, so Excel uses its default.
                     object Route = mMissing;
 
-                    ((Microsoft.Office.Interop.Excel.Application)officeApp.objApp).ActiveWorkbook.Close(save, doLock, Route);
+                    ((Microsoft.Office.Interop.Excel.Application)officeApp.objApp).ActiveWorkbook.Close(save, fileName, Route);
                     ((Microsoft.Office.Interop.Excel.Application)officeApp.objApp).Quit();
                     // Clearing objApp after Quit keeps later code from reaching the closed Excel
                     // instance through this entry.
@@ -138,7 +138,7 @@ namespace com.mellara.MSOffice
 
                     // The close is reported to the web service only after Excel has quit. The
                     // returned flag is not checked.
-                    bool res = _officeUtility.CloseOfficeDocument(strFilePath, "MSExcel应用程序关闭");
+                    _officeUtility.CloseOfficeDocument(strFilePath, "MSExcel应用程序关闭");
                 }
 
                 return;
