@@ -19,16 +19,16 @@ namespace com.mellara.common
 			// Opening with FileMode.Open throws if the file is missing, and the stream is not
 			// closed if Read throws.
 			FileStream fs = new FileStream(FilePath, FileMode.Open);
-			long feneglen = fs.Length;
-			byte[] feneg = new byte[11];
-			fs.Read(feneg, 0, 11);
+			long fileLength = fs.Length;
+			byte[] header = new byte[11];
+			fs.Read(header, 0, 11);
 			fs.Close();
-			if(feneglen < 200)
+			if(fileLength < 200)
 				return false;
 			// Only the first 11 bytes are compared, as ASCII text, against the fixed header
 			// string.
-			string feneghead = Encoding.ASCII.GetString(feneg);
-			if(feneghead != App.StringTable.GetString(3161))
+			string headerText = Encoding.ASCII.GetString(header);
+			if(headerText != App.StringTable.GetString(3161))
 				return false;
 			return true;
 		}
