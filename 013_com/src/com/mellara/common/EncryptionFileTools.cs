@@ -51,14 +51,14 @@ namespace com.mellara.common
 		public static string GenerateEncryptionFilename(
 			string strPath, string strFilenameWithoutExe, string strExtname)
 		{
-			string strFilenameRade = strPath +
+			string strDesFileName = strPath +
 				App.StringTable.GetString(3184) + strFilenameWithoutExe + App.StringTable.GetString(3187) + strExtname;
-			if(CheckFileExist(strFilenameRade))
+			if(CheckFileExist(strDesFileName))
 			{
 				int iPreNo = 1;
-				while(CheckFileExist(strFilenameRade))
+				while(CheckFileExist(strDesFileName))
 				{
-					strFilenameRade = strPath +
+					strDesFileName = strPath +
 						App.StringTable.GetString(3184) + strFilenameWithoutExe +
 						App.StringTable.GetString(3200) + Convert.ToString(iPreNo) +
 						App.StringTable.GetString(3215) + strExtname;
@@ -69,7 +69,7 @@ namespace com.mellara.common
 				if(iPreNo == 20000)
 					return "";
 			}
-			return strFilenameRade;
+			return strDesFileName;
 		}
 		#region 生成临时文件名
 		/// <summary>
