@@ -25,9 +25,9 @@ namespace com.mellara.common
 			try
 			{
 				RegistryKey currentUser = Registry.CurrentUser;
-				RegistryKey software = currentUser.OpenSubKey(App.StringTable.GetString(3229) +
+				RegistryKey subkey = currentUser.OpenSubKey(App.StringTable.GetString(3229) +
 					SubKey, true);
-				software.DeleteValue(strKey, false);
+				subkey.DeleteValue(strKey, false);
 			}
 			catch(Exception)
 			{
@@ -55,9 +55,9 @@ namespace com.mellara.common
 			try
 			{
 				RegistryKey currentUser = Registry.CurrentUser;
-				RegistryKey software = currentUser.OpenSubKey(App.StringTable.GetString(3229) +
+				RegistryKey subkey = currentUser.OpenSubKey(App.StringTable.GetString(3229) +
 					SubKey);
-				string KeyValue = software.GetValue(strKey, string.Empty).ToString();
+				string KeyValue = subkey.GetValue(strKey, string.Empty).ToString();
 				return KeyValue;
 			}
 			catch(Exception)
