@@ -57,8 +57,7 @@ namespace com.mellara.common
 				RegistryKey currentUser = Registry.CurrentUser;
 				RegistryKey subkey = currentUser.OpenSubKey(App.StringTable.GetString(3229) +
 					SubKey);
-				string KeyValue = subkey.GetValue(strKey, string.Empty).ToString();
-				return KeyValue;
+				return subkey.GetValue(strKey, string.Empty).ToString();
 			}
 			catch(Exception)
 			{
