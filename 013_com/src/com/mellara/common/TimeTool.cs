@@ -14,20 +14,15 @@ namespace com.mellara.common
         /// </summary>
         public static DateTime ConvertIntDateTime(double d)
         {
-            DateTime time = DateTime.MinValue;
-            time = TimeZone.CurrentTimeZone.ToLocalTime(new System.DateTime(1970, 1, 1)).AddSeconds(d/1000);
-            return time;
+            return TimeZone.CurrentTimeZone.ToLocalTime(new System.DateTime(1970, 1, 1)).AddSeconds(d/1000);
         }
 
         public static long ConvertDateTimeInt(DateTime time)
         {
-            long intResult = 0;
             DateTime dt1970 = TimeZone.CurrentTimeZone.ToLocalTime(new System.DateTime(1970, 1, 1));
             // Truncates to whole seconds before scaling, so 1.9 s past the epoch returns 1000, not
             // 1900.
-            intResult = (long) (time - dt1970).TotalSeconds;
-
-            return intResult*1000;
+            return (long) (time - dt1970).TotalSeconds * 1000;
         }
 
 
