@@ -17,8 +17,7 @@ namespace com.mellara.common
             // 0x7FFF gives a negative short, whose "x4" form is still its four digits.
             string strResult = "";
 
-            String str = strEncode;
-            char[] ch = str.ToCharArray();
+            char[] ch = strEncode.ToCharArray();
             for (int i = 0; i < ch.Length; i++)
             {
                 short s = (short)ch[i];
