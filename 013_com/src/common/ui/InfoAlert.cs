@@ -204,7 +204,7 @@ namespace common.ui
             LastInformation = Information;
             LastNotice = TimeTool.CurrentTimeStamp();
             // Blocks until the user closes the alert; the result is not returned to the caller.
-            DialogResult dr = base.ShowDialog();
+            base.ShowDialog();
         }
     }
 }

@@ -114,7 +114,7 @@ namespace com.mellara.@global
                 cds.dwData = (IntPtr) 100;
                 cds.lpData = strParameter;
                 cds.cbData = len + 1;
-                int result = SendMessage(hWnd, CUSTOM_MESSAGE_COMMAND, 0, ref cds);
+                SendMessage(hWnd, CUSTOM_MESSAGE_COMMAND, 0, ref cds);
                 // Returns 1 once the window is found and no exception occurs, whatever it replied.
                 return 1;
             }
@@ -133,7 +133,7 @@ namespace com.mellara.@global
             string postData = string.Empty;
             postData += StrTool.BuildParameter("WorkMode", "Network");
             postData += StrTool.BuildParameter(strContent, "Content");
-            int result = SendCommandMessage(postData);
+            SendCommandMessage(postData);
         }
     }
 }

@@ -62,7 +62,7 @@ namespace com.mellara.common.ui
                 {
                     // Process.Start on a URI hands it to the shell, which opens the registered
                     // handler, normally the default browser.
-                    System.Diagnostics.Process p = System.Diagnostics.Process.Start(uri);
+                    System.Diagnostics.Process.Start(uri);
                 }
             }
             catch (Exception er)
@@ -109,7 +109,7 @@ namespace com.mellara.common.ui
         {
             // Help and support pages use fixed addresses and skip the service, so they open even
             // when the client is not running; a Process.Start failure is not caught here.
-            System.Diagnostics.Process p = System.Diagnostics.Process.Start("http://help.docguard.example/Wiki/index.php?title=企业版操作手册");
+            System.Diagnostics.Process.Start("http://help.docguard.example/Wiki/index.php?title=企业版操作手册");
         }
 
         /// <summary>
@@ -117,7 +117,7 @@ namespace com.mellara.common.ui
         /// </summary>
         public static void OpenPageSupport()
         {
-            System.Diagnostics.Process p = System.Diagnostics.Process.Start("http://help.docguard.example/Wiki/index.php?title=项目:企业版_技术支持");
+            System.Diagnostics.Process.Start("http://help.docguard.example/Wiki/index.php?title=项目:企业版_技术支持");
         }
 
         /// <summary>
