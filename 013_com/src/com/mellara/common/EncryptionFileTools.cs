@@ -19,16 +19,16 @@ namespace com.mellara.common
 			// Opening with FileMode.Open throws if the file is missing, and the stream is not
 			// closed if Read throws.
 			FileStream fs = new FileStream(FilePath, FileMode.Open);
-			long feneglen = fs.Length;
-			byte[] feneg = new byte[11];
-			fs.Read(feneg, 0, 11);
+			long fileLength = fs.Length;
+			byte[] header = new byte[11];
+			fs.Read(header, 0, 11);
 			fs.Close();
-			if(feneglen < 200)
+			if(fileLength < 200)
 				return false;
 			// Only the first 11 bytes are compared, as ASCII text, against the fixed header
 			// string.
-			string feneghead = Encoding.ASCII.GetString(feneg);
-			if(feneghead != App.StringTable.GetString(3161))
+			string headerText = Encoding.ASCII.GetString(header);
+			if(headerText != App.StringTable.GetString(3161))
 				return false;
 			return true;
 		}
@@ -51,14 +51,14 @@ namespace com.mellara.common
 		public static string GenerateEncryptionFilename(
 			string strPath, string strFilenameWithoutExe, string strExtname)
 		{
-			string strFilenameRade = strPath +
+			string strDesFileName = strPath +
 				App.StringTable.GetString(3184) + strFilenameWithoutExe + App.StringTable.GetString(3187) + strExtname;
-			if(CheckFileExist(strFilenameRade))
+			if(CheckFileExist(strDesFileName))
 			{
 				int iPreNo = 1;
-				while(CheckFileExist(strFilenameRade))
+				while(CheckFileExist(strDesFileName))
 				{
-					strFilenameRade = strPath +
+					strDesFileName = strPath +
 						App.StringTable.GetString(3184) + strFilenameWithoutExe +
 						App.StringTable.GetString(3200) + Convert.ToString(iPreNo) +
 						App.StringTable.GetString(3215) + strExtname;
@@ -69,7 +69,7 @@ namespace com.mellara.common
 				if(iPreNo == 20000)
 					return "";
 			}
-			return strFilenameRade;
+			return strDesFileName;
 		}
 		#region 生成临时文件名
 		/// <summary>
