@@ -1,7 +1,7 @@
 namespace TelviLix
 {
     /// <summary>
-    /// Hidden string table of the add-in; the first commit lacks it, so it is not supported here.
+    /// Hidden string table of the add-in; its resource is not in the source, so it is not supported here.
     /// </summary>
     internal static class StringResources
     {

@@ -1,7 +1,7 @@
 namespace App
 {
 	/// <summary>
-	/// Decoder of the hidden string table; the first commit lacks it, so it is not supported here.
+	/// Decoder of the hidden string table; its resource is not in the source, so it is not supported here.
 	/// </summary>
 	internal static class StreamDecoder
 	{
