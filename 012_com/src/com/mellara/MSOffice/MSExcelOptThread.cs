@@ -26,15 +26,7 @@ namespace com.mellara.MSOffice
                 xlsApp.WorkbookBeforePrint += BeforePrintOfficeDocument;
                 xlsApp.WorkbookBeforeSave += BeforeSaveOfficeDocument;
                 xlsApp.WorkbookBeforeClose += CloseCurrentFile;
-                OfficeApp officeApp = OfficeAppList.GetInstance().GetOfficeAppByFilePath(mstrFilePath);
-                officeApp.strFilePath = mstrFilePath;
-                officeApp.objApp = xlsApp;
-                officeApp.strTempFilePath = strTempFilePath;
-                officeApp.metadata.IsProtected = metadata.IsProtected;
-                officeApp.metadata.IsAuthor = metadata.IsAuthor;
-                officeApp.metadata.DocumentMarker = metadata.strDocumentMarker;
-                officeApp.metadata.PermissionPrint = metadata.ReaderAuth.PermissionPrint;
-                OfficeAppList.GetInstance().AddOfficeApp(officeApp);
+                OfficeApp officeApp = OfficeAppList.GetInstance().AddOfficeApp(mstrFilePath, xlsApp, strTempFilePath, metadata);
                 // The copy carries the password that Encrypt set from the same key.
                 string strPassword = Encoding.Unicode.GetString(Encoding.Default.GetBytes(metadata.EncryptInfo.EncryptionKey));
                 officeApp.PresTitle = xlsApp.Workbooks.Open(strTempFilePath, mMissing, mMissing, mMissing, strPassword, mMissing, mMissing, mMissing, mMissing, mMissing, mMissing, mMissing, mMissing, mMissing, mMissing).FullName;

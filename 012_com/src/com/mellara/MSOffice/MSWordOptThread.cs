@@ -40,15 +40,7 @@ namespace com.mellara.MSOffice
 				application.DocumentBeforePrint += this.OnDocumentBeforePrint;
 				application.DocumentBeforeSave += this.OnDocumentBeforeSave;
 				application.DocumentBeforeClose += this.OnDocumentBeforeClose;
-				OfficeApp officeApp = OfficeAppList.GetInstance().GetOfficeAppByFilePath(this.filePath);
-				officeApp.strFilePath = this.filePath;
-				officeApp.objApp = application;
-				officeApp.strTempFilePath = (string)tempFilePath;
-				officeApp.metadata.IsProtected = metadata.IsProtected;
-				officeApp.metadata.IsAuthor = metadata.IsAuthor;
-				officeApp.metadata.DocumentMarker = metadata.strDocumentMarker;
-				officeApp.metadata.PermissionPrint = metadata.ReaderAuth.PermissionPrint;
-				OfficeAppList.GetInstance().AddOfficeApp(officeApp);
+				OfficeApp officeApp = OfficeAppList.GetInstance().AddOfficeApp(this.filePath, application, (string)tempFilePath, metadata);
 				// The copy carries the password that Encrypt set from the same key.
 				object password = Encoding.Unicode.GetString(Encoding.Default.GetBytes(metadata.EncryptInfo.EncryptionKey));
 				officeApp.PresTitle = application.Documents.Open(ref tempFilePath, ref this.missing, ref this.missing, ref this.missing, ref password, ref this.missing, ref this.missing, ref this.missing, ref this.missing, ref this.missing, ref this.missing, ref this.missing, ref this.missing, ref this.missing, ref this.missing, ref this.missing).FullName;

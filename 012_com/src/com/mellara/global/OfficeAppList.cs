@@ -39,6 +39,24 @@ namespace com.mellara.@global
             }
         }
 
+        /// <summary>
+        /// Fills the file's entry with its application, temporary copy and protection metadata,
+        /// adds or updates it, and returns it.
+        /// </summary>
+        public OfficeApp AddOfficeApp(string strFilePath, object objApp, string strTempFilePath, Metadata metadata)
+        {
+            OfficeApp officeApp = GetOfficeAppByFilePath(strFilePath);
+            officeApp.strFilePath = strFilePath;
+            officeApp.objApp = objApp;
+            officeApp.strTempFilePath = strTempFilePath;
+            officeApp.metadata.IsProtected = metadata.IsProtected;
+            officeApp.metadata.IsAuthor = metadata.IsAuthor;
+            officeApp.metadata.DocumentMarker = metadata.strDocumentMarker;
+            officeApp.metadata.PermissionPrint = metadata.ReaderAuth.PermissionPrint;
+            AddOfficeApp(officeApp);
+            return officeApp;
+        }
+
         public OfficeApp GetOfficeAppByFilePath(string strFilePath)
         {
             try
