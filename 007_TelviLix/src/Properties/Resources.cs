@@ -6,7 +6,7 @@ namespace PowerPointAddIn.Properties
         /// <summary>Title the ribbon finds its task pane by.</summary>
         internal static string TaskPaneTitle => "MELLARA";
         /// <summary>Registry value (read through RegistryTool) that holds the desktop program's install directory.</summary>
-        internal static string AppPathReg => "InstallDirectory";
+        internal static string AppPathReg => com.mellara.common.RegistryTool.InstallDirectory;
         /// <summary>Appended to that directory: the desktop program the launch button starts.</summary>
         internal static string DownloadCommand => @"\MELLARA.exe";
     }
