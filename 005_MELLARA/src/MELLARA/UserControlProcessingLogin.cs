@@ -34,8 +34,8 @@ namespace MELLARA
 
         private void PictureBoxLogo_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
         {
-            // 27 is the Escape key code; the logo, the button and the control each check it, so
-            // Escape cancels wherever focus is.
+            // The logo, the button and the control each check for Escape, so it cancels wherever
+            // focus is.
             if (e.KeyValue == (int)Keys.Escape)
             {
                 CancelLogin();
